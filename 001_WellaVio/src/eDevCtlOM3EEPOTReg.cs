@@ -1,0 +1,16 @@
+using System.Net.Sockets;
+using System.Runtime.Serialization.Formatters;
+using System.IO.Ports;
+using System.Security.Cryptography;
+
+namespace WellaVio
+{
+    /// <summary>
+    /// RDAC is 0 and FLASH is 0x20, so the values are not consecutive.
+    /// </summary>
+    public enum eDevCtlOM3EEPOTReg
+    {
+        RDAC = 0,
+        FLASH = 0x20
+    }
+}
