@@ -59,7 +59,7 @@ namespace WellaVio
         {
             LastCommand[0] = 1; // Synchronous
             LastCommand[1] = 0;
-            LastCommand[2] = (byte)eOpcode.ssPeek;
+            LastCommand[2] = (byte)eSE12CmdTypecode.Peek;
             LastCommand[3] = ((byte)(addrSpaceCode));
             LastCommand[4] = (byte)(addr >> 24);
             LastCommand[5] = (byte)(addr >> 16);
@@ -84,7 +84,7 @@ namespace WellaVio
         {
             LastCommand[0] = 1; // Synchronous
             LastCommand[1] = 0;
-            LastCommand[2] = (byte)eOpcode.ssPeek;
+            LastCommand[2] = (byte)eSE12CmdTypecode.Peek;
             LastCommand[3] = ((byte)(addrSpaceCode));
             LastCommand[4] = (byte)(addr >> 8);
             LastCommand[5] = (byte)(addr);
@@ -174,7 +174,7 @@ namespace WellaVio
         {
             LastCommand[0] = 1; // Asynchronous
             LastCommand[1] = 0;
-            LastCommand[2] = (byte)eOpcode.ssPoke;
+            LastCommand[2] = (byte)eSE12CmdTypecode.Poke;
             LastCommand[3] = ((byte)(addrSpaceCode));
             LastCommand[4] = (byte)(addr >> 8);
             LastCommand[5] = (byte)(addr);
@@ -193,7 +193,7 @@ namespace WellaVio
         {
             LastCommand[0] = 1; // Asynchronous
             LastCommand[1] = 0;
-            LastCommand[2] = (byte)eOpcode.ssPoke;
+            LastCommand[2] = (byte)eSE12CmdTypecode.Poke;
             LastCommand[3] = ((byte)(addrSpaceCode));
             LastCommand[4] = (byte)(addr >> 24);
             LastCommand[5] = (byte)(addr >> 16);
@@ -215,7 +215,7 @@ namespace WellaVio
         {
             LastCommand[0] = 1; // Asynchronous
             LastCommand[1] = 0;
-            LastCommand[2] = (byte)eOpcode.ssPoke;
+            LastCommand[2] = (byte)eSE12CmdTypecode.Poke;
             LastCommand[3] = ((byte)(addrSpaceCode));
             LastCommand[4] = (byte)(addr >> 24);
             LastCommand[5] = (byte)(addr >> 16);
@@ -246,7 +246,7 @@ namespace WellaVio
         {
             LastCommand[0] = 1; // Asynchronous
             LastCommand[1] = 0;
-            LastCommand[2] = (byte)eOpcode.ssGetMfgData;
+            LastCommand[2] = (byte)eSE12CmdTypecode.GetMfgData;
             LastCommand[3] = (byte)0; // reserved
             LastCommand[4] = (byte)0; // reserved
             LastCommand[5] = (byte)(offset >> 8);
@@ -271,7 +271,7 @@ namespace WellaVio
 
             LastCommand[0] = 1; // Asynchronous
             LastCommand[1] = 0;
-            LastCommand[2] = (byte)eOpcode.ssSetMfgData;
+            LastCommand[2] = (byte)eSE12CmdTypecode.SetMfgData;
             LastCommand[3] = (byte)0; // reserved
             LastCommand[4] = (byte)0; // reserved
             LastCommand[5] = (byte)(offset >> 8);
@@ -298,7 +298,7 @@ namespace WellaVio
         {
             LastCommand[0] = 1; // Asynchronous
             LastCommand[1] = 0;
-            LastCommand[2] = (byte)eOpcode.ssGetStatus;
+            LastCommand[2] = (byte)eSE12CmdTypecode.GetStatus;
             LastCommand[3] = (byte)0; // reserved
             LastCommand[4] = (byte)0; // reserved
             LastCommand[5] = (byte)(offset >> 8);
@@ -325,7 +325,7 @@ namespace WellaVio
 
             LastCommand[0] = 1; // Asynchronous
             LastCommand[1] = 0;
-            LastCommand[2] = (byte)eOpcode.ssSwLoad;
+            LastCommand[2] = (byte)eSE12CmdTypecode.SwLoad;
             LastCommand[3] = (byte)(ctl & 0xff);
             LastCommand[4] = (byte)((flash_addr >> 24) & 0xff);
             LastCommand[5] = (byte)((flash_addr >> 16) & 0xff);
@@ -412,7 +412,7 @@ namespace WellaVio
         {
             LastCommand[0] = 1; // Asynchronous
             LastCommand[1] = 0;
-            LastCommand[2] = (byte)eOpcode.ssSendRandom;
+            LastCommand[2] = (byte)eSE12CmdTypecode.SendRandom;
             LastCommand[3] = ((byte)((int)transmitTypeMask | (int)transmitType)); 
             LastCommand[4] = (byte)ctl;
             LastCommand[5] = (byte)(channel >> 8);
@@ -479,7 +479,7 @@ namespace WellaVio
         {
             LastCommand[0] = 1; // Asynchronous
             LastCommand[1] = 0;
-            LastCommand[2] = (byte)eOpcode.ssReset;
+            LastCommand[2] = (byte)eSE12CmdTypecode.Reset;
             LastCommand[3] = (byte)0; // no option
             LastCommand[4] = (byte)0; // no option 2
             LastCommand[5] = (byte)4; 
@@ -500,7 +500,7 @@ namespace WellaVio
         {
             LastCommand[0] = 1; // Asynchronous
             LastCommand[1] = 0;
-            LastCommand[2] = (byte)eOpcode.ssDisplayTestResults;
+            LastCommand[2] = (byte)eSE12CmdTypecode.GetSelfTestResults;
             LastCommand[3] = 0; // no param
             LastCommand[4] = 4; // ETX
             LastCommandLength = 5;
@@ -545,7 +545,7 @@ namespace WellaVio
         {
             LastCommand[0] = 1; // Asynchronous
             LastCommand[1] = 0;
-            LastCommand[2] = (byte)eOpcode.ssSelfTest;
+            LastCommand[2] = (byte)eSE12CmdTypecode.SelfTest;
             LastCommand[3] = ((byte)(option));
             LastCommand[4] = ((byte)(option2));
             for (int i = 0; i < 8; i++)
@@ -568,7 +568,7 @@ namespace WellaVio
         {
             LastCommand[0] = 1; // Asynchronous
             LastCommand[1] = 0;
-            LastCommand[2] = (byte)eOpcode.ssSendChannel;
+            LastCommand[2] = (byte)eSE12CmdTypecode.SendChannel;
             LastCommand[3] = (byte)((int)transmitType | (int)transmitTypeMask);
             LastCommand[4] = 0;
             LastCommand[5] = (byte)(channel >> 8);
@@ -599,7 +599,7 @@ namespace WellaVio
         {
             LastCommand[0] = 1; // Asynchronous
             LastCommand[1] = 0;
-            LastCommand[2] = (byte)eOpcode.ssDeviceCtl;
+            LastCommand[2] = (byte)eSE12CmdTypecode.DeviceControl;
             LastCommand[3] = (byte)devSelect;
             for (int i = 0; i < 8; i++)
                 LastCommand[4 + i] = (byte)devParam[i];
@@ -629,7 +629,7 @@ namespace WellaVio
             bytes[3] = (byte)(chan);
             bytes[7] = (byte)txtype;
 
-            CmdDeviceControl((int)SE12Control.eDevCtlOM3.OM3_DC_DDS_SETUP_SINGLE_TONE_PLL1, bytes);
+            CmdDeviceControl((int)eDevCtlCmdSelect.DEVCTL_OM3_DDS_SNGL_TONE_PLL1, bytes);
 
             return(isLastCmdRspOk());
         }
@@ -647,7 +647,7 @@ namespace WellaVio
             bytes[3] = (byte)(chan);
             bytes[7] = (byte)txtype;
 
-            CmdDeviceControl((int)SE12Control.eDevCtlOM3.OM3_DC_DDS_SETUP_SINGLE_TONE, bytes);
+            CmdDeviceControl((int)eDevCtlCmdSelect.DEVCTL_OM3_DDS_SNGL_TONE, bytes);
 
             return(isLastCmdRspOk());
         }
@@ -681,7 +681,7 @@ namespace WellaVio
 
             }
 
-            CmdDeviceControl((int)SE12Control.eDevCtlOM3.OM3_DC_SET_BOOTLOADER_CODE, bytes);
+            CmdDeviceControl((int)eDevCtlCmdSelect.DEVCTL_OM3_BOOTLOADER, bytes);
 
             return(isLastCmdRspOk());
         }
@@ -697,7 +697,7 @@ namespace WellaVio
 
             bytes[3] = (byte)baudSelect;
 
-            CmdDeviceControl((int)SE12Control.eDevCtlOM3.OM3_DC_SET_USART_BAUD_RATE, bytes);
+            CmdDeviceControl((int)eDevCtlCmdSelect.DEVCTL_OM3_SET_BAUD, bytes);
 
             return(isLastCmdRspOk());
         }
@@ -720,7 +720,7 @@ namespace WellaVio
             bytes[3] = (byte)regAddr;
             bytes[5] = (byte)byteValue;
 
-            CmdDeviceControl((int)SE12Control.eDevCtlOM3.OM3_DC_SET_EEPOT_DATA, bytes);
+            CmdDeviceControl((int)eDevCtlCmdSelect.DEVCTL_OM3_EEPOT, bytes);
 
             return(isLastCmdRspOk());
         }
@@ -734,7 +734,7 @@ namespace WellaVio
                 bytes[i] = 0x00;
             }
 
-            CmdDeviceControl((int)SE12Control.eDevCtlOM3.OM3_DC_START_RFPA_BIAS_CAL, bytes);
+            CmdDeviceControl((int)eDevCtlCmdSelect.DEVCTL_OM3_START_PABIAS_CAL, bytes);
 
             return(isLastCmdRspOk());
         }
@@ -749,7 +749,7 @@ namespace WellaVio
                 bytes[i] = 0x00;
             }
 
-            CmdDeviceControl((int)SE12Control.eDevCtlOM3.OM3_DC_ENABLE_RFPA_BIAS, bytes);
+            CmdDeviceControl((int)eDevCtlCmdSelect.DEVCTL_RF_PA_BIAS, bytes);
 
             return(isLastCmdRspOk());
         }
@@ -767,7 +767,7 @@ namespace WellaVio
             // the same device-control code.
             bytes[3] = 1;
 
-            CmdDeviceControl((int)SE12Control.eDevCtlOM3.OM3_DC_ENABLE_PWRCTRL, bytes);
+            CmdDeviceControl((int)eDevCtlCmdSelect.DEVCTL_RFPWR_LOOP_ENABLE, bytes);
 
             return(isLastCmdRspOk());
         }
@@ -783,7 +783,7 @@ namespace WellaVio
 
             bytes[3] = 0;
 
-            CmdDeviceControl((int)SE12Control.eDevCtlOM3.OM3_DC_ENABLE_PWRCTRL, bytes);
+            CmdDeviceControl((int)eDevCtlCmdSelect.DEVCTL_RFPWR_LOOP_ENABLE, bytes);
 
             return(isLastCmdRspOk());
         }
@@ -802,7 +802,7 @@ namespace WellaVio
             bytes[2] = (byte)(setpoint >> 8);
             bytes[3] = (byte)(setpoint & 0xff);
 
-            CmdDeviceControl((int)SE12Control.eDevCtlOM3.OM3_DC_SET_PWRCTRL_SETPT, bytes);
+            CmdDeviceControl((int)eDevCtlCmdSelect.DEVCTL_RFPWR_SETPT, bytes);
 
             return(isLastCmdRspOk());
         }
@@ -819,7 +819,7 @@ namespace WellaVio
             bytes[0] = (byte)(rfpwrDac >> 8);
             bytes[1] = (byte)(rfpwrDac & 0xff);
 
-            CmdDeviceControl((int)SE12Control.eDevCtlOM3.OM3_DC_SET_PWRCTRL_DAC, bytes);
+            CmdDeviceControl((int)eDevCtlCmdSelect.DEVCTL_RFPWR_DAC, bytes);
 
             return(isLastCmdRspOk());
         }
@@ -927,9 +927,9 @@ namespace WellaVio
 
             LastCommand[0] = 1; // Synchronous
             LastCommand[1] = 0;
-            LastCommand[2] = (byte)eOpcode.ssPeek;
+            LastCommand[2] = (byte)eSE12CmdTypecode.Peek;
             // Reads 6 bytes from address 0x000002, laid out as in CmdPeek3byteAddr.
-            LastCommand[3] = ((byte)(eAddrSpaceCode.ASSC_RAM));
+            LastCommand[3] = ((byte)(eAddrSpaceCode.ASSC_XRAM));
             LastCommand[4] = (byte)0x00;
             LastCommand[5] = (byte)0x02;            // 3 byte addr LSB
             LastCommand[6] = (byte)(6);             // number of bytes
@@ -956,7 +956,7 @@ namespace WellaVio
         {
             LastCommand[0] = 1; // Asynchronous
             LastCommand[1] = 0;
-            LastCommand[2] = (byte)eOpcode.ssReadAdc;
+            LastCommand[2] = (byte)eSE12CmdTypecode.ReadAdc;
             LastCommand[3] = (byte)adcCmdType;
             LastCommand[4] = (byte)0; // no param
             LastCommand[5] = (byte)4; // ETX

@@ -105,78 +105,78 @@ namespace WellaVio
          ***********************************************************************/
         // CFG_MSG - Set Message Rate command
         public byte[] ubxCmdCfgGGA = {
-                (byte)eUbxControlClassId.eCFG, (byte)eUbxControlMessId.eCFG_MSG, 6, 0x00,  //CFG_MSG class, CFG_MSG ID, Payload length lsb, Payload length msb (6 bytes)
-                (byte)eUbxControlMessClassId.eNMEA, (byte)eUbxNMEAControlMessId.eGPGGA, 0, 1, 0, 0  //NMEA class, GPGGA ID, Message Tx Rate (set 1 message skip), XXX, XXX, XXX
+                (byte)eUBXClass.CFG, (byte)eUBXId.CFG_MSG, 6, 0x00,  //CFG_MSG class, CFG_MSG ID, Payload length lsb, Payload length msb (6 bytes)
+                (byte)eUBXClass.NMEA, (byte)eUBXId.NMEA_GGA, 0, 1, 0, 0  //NMEA class, GPGGA ID, Message Tx Rate (set 1 message skip), XXX, XXX, XXX
                 };
 
         public byte[] ubxCmdCfgGLL = {
-                (byte)eUbxControlClassId.eCFG, (byte)eUbxControlMessId.eCFG_MSG, 6, 0x00,  //CFG_MSG class, CFG_MSG ID, Payload length lsb, Payload length msb (6 bytes)
-                (byte)eUbxControlMessClassId.eNMEA, (byte)eUbxNMEAControlMessId.eGPGLL, 0, 0, 0, 0  //NMEA class, GPGGA ID, Message Tx Rate (set 1 message skip), XXX, XXX, XXX
+                (byte)eUBXClass.CFG, (byte)eUBXId.CFG_MSG, 6, 0x00,  //CFG_MSG class, CFG_MSG ID, Payload length lsb, Payload length msb (6 bytes)
+                (byte)eUBXClass.NMEA, (byte)eUBXId.NMEA_GLL, 0, 0, 0, 0  //NMEA class, GPGGA ID, Message Tx Rate (set 1 message skip), XXX, XXX, XXX
                 };
         public byte[] ubxCmdCfgGSA = {
-                (byte)eUbxControlClassId.eCFG, (byte)eUbxControlMessId.eCFG_MSG, 6, 0x00,  //CFG_MSG class, CFG_MSG ID, Payload length lsb, Payload length msb (6 bytes)
-                (byte)eUbxControlMessClassId.eNMEA, (byte)eUbxNMEAControlMessId.eGPGSA, 0, 0, 0, 0  //NMEA class, GPGGA ID, Message Tx Rate (set 1 message skip), XXX, XXX, XXX
+                (byte)eUBXClass.CFG, (byte)eUBXId.CFG_MSG, 6, 0x00,  //CFG_MSG class, CFG_MSG ID, Payload length lsb, Payload length msb (6 bytes)
+                (byte)eUBXClass.NMEA, (byte)eUBXId.NMEA_GSA, 0, 0, 0, 0  //NMEA class, GPGGA ID, Message Tx Rate (set 1 message skip), XXX, XXX, XXX
                 };
 
         public byte[] ubxCmdCfgGSV = {
-                (byte)eUbxControlClassId.eCFG, (byte)eUbxControlMessId.eCFG_MSG, 6, 0x00,  //CFG_MSG class, CFG_MSG ID, Payload length lsb, Payload length msb (6 bytes)
-                (byte)eUbxControlMessClassId.eNMEA, (byte)eUbxNMEAControlMessId.eGPGSV, 0, 0, 0, 0  //NMEA class, GPGGA ID, Message Tx Rate (set 1 message skip), XXX, XXX, XXX
+                (byte)eUBXClass.CFG, (byte)eUBXId.CFG_MSG, 6, 0x00,  //CFG_MSG class, CFG_MSG ID, Payload length lsb, Payload length msb (6 bytes)
+                (byte)eUBXClass.NMEA, (byte)eUBXId.NMEA_GSV, 0, 0, 0, 0  //NMEA class, GPGGA ID, Message Tx Rate (set 1 message skip), XXX, XXX, XXX
                 };
 
         public byte[] ubxCmdCfgRMC = {
-                (byte)eUbxControlClassId.eCFG, (byte)eUbxControlMessId.eCFG_MSG, 6, 0x00,  //CFG_MSG class, CFG_MSG ID, Payload length lsb, Payload length msb (6 bytes)
-                (byte)eUbxControlMessClassId.eNMEA, (byte)eUbxNMEAControlMessId.eGPRMC, 0, 0, 0, 0  //NMEA class, GPGGA ID, Message Tx Rate (set 1 message skip), XXX, XXX, XXX
+                (byte)eUBXClass.CFG, (byte)eUBXId.CFG_MSG, 6, 0x00,  //CFG_MSG class, CFG_MSG ID, Payload length lsb, Payload length msb (6 bytes)
+                (byte)eUBXClass.NMEA, (byte)eUBXId.NMEA_RMC, 0, 0, 0, 0  //NMEA class, GPGGA ID, Message Tx Rate (set 1 message skip), XXX, XXX, XXX
                 };
 
         public byte[] ubxCmdCfgVTG = {
-                (byte)eUbxControlClassId.eCFG, (byte)eUbxControlMessId.eCFG_MSG, 6, 0x00,  //CFG_MSG class, CFG_MSG ID, Payload length lsb, Payload length msb (6 bytes)
-                (byte)eUbxControlMessClassId.eNMEA, (byte)eUbxNMEAControlMessId.eGPVTG, 0, 0, 0, 0  //NMEA class, GPGGA ID, Message Tx Rate (set 1 message skip), XXX, XXX, XXX
+                (byte)eUBXClass.CFG, (byte)eUBXId.CFG_MSG, 6, 0x00,  //CFG_MSG class, CFG_MSG ID, Payload length lsb, Payload length msb (6 bytes)
+                (byte)eUBXClass.NMEA, (byte)eUBXId.NMEA_VTG, 0, 0, 0, 0  //NMEA class, GPGGA ID, Message Tx Rate (set 1 message skip), XXX, XXX, XXX
                 };
 
         public byte[] ubxCmdCfgGRS = {
-                (byte)eUbxControlClassId.eCFG, (byte)eUbxControlMessId.eCFG_MSG, 6, 0x00,  //CFG_MSG class, CFG_MSG ID, Payload length lsb, Payload length msb (6 bytes)
-                (byte)eUbxControlMessClassId.eNMEA, (byte)eUbxNMEAControlMessId.eGPGRS, 0, 0, 0, 0  //NMEA class, GPGGA ID, Message Tx Rate (set 1 message skip), XXX, XXX, XXX
+                (byte)eUBXClass.CFG, (byte)eUBXId.CFG_MSG, 6, 0x00,  //CFG_MSG class, CFG_MSG ID, Payload length lsb, Payload length msb (6 bytes)
+                (byte)eUBXClass.NMEA, (byte)eUBXId.NMEA_GRS, 0, 0, 0, 0  //NMEA class, GPGGA ID, Message Tx Rate (set 1 message skip), XXX, XXX, XXX
                 };
 
         public byte[] ubxCmdCfgGST = {
-                (byte)eUbxControlClassId.eCFG, (byte)eUbxControlMessId.eCFG_MSG, 6, 0x00,  //CFG_MSG class, CFG_MSG ID, Payload length lsb, Payload length msb (6 bytes)
-                (byte)eUbxControlMessClassId.eNMEA, (byte)eUbxNMEAControlMessId.eGPGST, 0, 0, 0, 0  //NMEA class, GPGGA ID, Message Tx Rate (set 1 message skip), XXX, XXX, XXX
+                (byte)eUBXClass.CFG, (byte)eUBXId.CFG_MSG, 6, 0x00,  //CFG_MSG class, CFG_MSG ID, Payload length lsb, Payload length msb (6 bytes)
+                (byte)eUBXClass.NMEA, (byte)eUBXId.NMEA_GST, 0, 0, 0, 0  //NMEA class, GPGGA ID, Message Tx Rate (set 1 message skip), XXX, XXX, XXX
                 };
 
         public byte[] ubxCmdCfgZDA = {
-                (byte)eUbxControlClassId.eCFG, (byte)eUbxControlMessId.eCFG_MSG, 6, 0x00,  //CFG_MSG class, CFG_MSG ID, Payload length lsb, Payload length msb (6 bytes)
-                (byte)eUbxControlMessClassId.eNMEA, (byte)eUbxNMEAControlMessId.eGPZDA, 0, 0, 0, 0  //NMEA class, GPGGA ID, Message Tx Rate (set 1 message skip), XXX, XXX, XXX
+                (byte)eUBXClass.CFG, (byte)eUBXId.CFG_MSG, 6, 0x00,  //CFG_MSG class, CFG_MSG ID, Payload length lsb, Payload length msb (6 bytes)
+                (byte)eUBXClass.NMEA, (byte)eUBXId.NMEA_ZDA, 0, 0, 0, 0  //NMEA class, GPGGA ID, Message Tx Rate (set 1 message skip), XXX, XXX, XXX
                 };
 
         public byte[] ubxCmdCfgPUBX00 = {
-                (byte)eUbxControlClassId.eCFG, (byte)eUbxControlMessId.eCFG_MSG, 6, 0x00,  //CFG_MSG class, CFG_MSG ID, Payload length lsb, Payload length msb (6 bytes)
-                (byte)eUbxControlMessClassId.ePUBX, (byte)eUbxPUBXControlMessId.ePUBX00, 0, 0, 0, 0  //NMEA class, GPGGA ID, Message Tx Rate (set 1 message skip), XXX, XXX, XXX
+                (byte)eUBXClass.CFG, (byte)eUBXId.CFG_MSG, 6, 0x00,  //CFG_MSG class, CFG_MSG ID, Payload length lsb, Payload length msb (6 bytes)
+                (byte)eUBXClass.PNMEA, (byte)eUBXId.PNMEA_PUBX00, 0, 0, 0, 0  //NMEA class, GPGGA ID, Message Tx Rate (set 1 message skip), XXX, XXX, XXX
                 };
 
         public byte[] ubxCmdCfgPUBX01 = {
-                (byte)eUbxControlClassId.eCFG, (byte)eUbxControlMessId.eCFG_MSG, 6, 0x00,  //CFG_MSG class, CFG_MSG ID, Payload length lsb, Payload length msb (6 bytes)
-                (byte)eUbxControlMessClassId.ePUBX, (byte)eUbxPUBXControlMessId.ePUBX01, 0, 0, 0, 0  //NMEA class, GPGGA ID, Message Tx Rate (set 1 message skip), XXX, XXX, XXX
+                (byte)eUBXClass.CFG, (byte)eUBXId.CFG_MSG, 6, 0x00,  //CFG_MSG class, CFG_MSG ID, Payload length lsb, Payload length msb (6 bytes)
+                (byte)eUBXClass.PNMEA, (byte)eUBXId.PNMEA_PUBX01, 0, 0, 0, 0  //NMEA class, GPGGA ID, Message Tx Rate (set 1 message skip), XXX, XXX, XXX
                 };
 
         public byte[] ubxCmdCfgPUBX02 = {
-                (byte)eUbxControlClassId.eCFG, (byte)eUbxControlMessId.eCFG_MSG, 6, 0x00,  //CFG_MSG class, CFG_MSG ID, Payload length lsb, Payload length msb (6 bytes)
-                (byte)eUbxControlMessClassId.ePUBX, (byte)eUbxPUBXControlMessId.ePUBX02, 0, 0, 0, 0  //NMEA class, GPGGA ID, Message Tx Rate (set 1 message skip), XXX, XXX, XXX
+                (byte)eUBXClass.CFG, (byte)eUBXId.CFG_MSG, 6, 0x00,  //CFG_MSG class, CFG_MSG ID, Payload length lsb, Payload length msb (6 bytes)
+                (byte)eUBXClass.PNMEA, (byte)eUBXId.PNMEA_PUBX02, 0, 0, 0, 0  //NMEA class, GPGGA ID, Message Tx Rate (set 1 message skip), XXX, XXX, XXX
                 };
 
         public byte[] ubxCmdCfgPUBX03 = {
-                (byte)eUbxControlClassId.eCFG, (byte)eUbxControlMessId.eCFG_MSG, 6, 0x00,  //CFG_MSG class, CFG_MSG ID, Payload length lsb, Payload length msb (6 bytes)
-                (byte)eUbxControlMessClassId.ePUBX, (byte)eUbxPUBXControlMessId.ePUBX03, 0, 0, 0, 0  //NMEA class, GPGGA ID, Message Tx Rate (set 1 message skip), XXX, XXX, XXX
+                (byte)eUBXClass.CFG, (byte)eUBXId.CFG_MSG, 6, 0x00,  //CFG_MSG class, CFG_MSG ID, Payload length lsb, Payload length msb (6 bytes)
+                (byte)eUBXClass.PNMEA, (byte)eUBXId.PNMEA_PUBX03, 0, 0, 0, 0  //NMEA class, GPGGA ID, Message Tx Rate (set 1 message skip), XXX, XXX, XXX
                 };
 
         public byte[] ubxCmdCfgPUBX04= {
-                (byte)eUbxControlClassId.eCFG, (byte)eUbxControlMessId.eCFG_MSG, 6, 0x00,  //CFG_MSG class, CFG_MSG ID, Payload length lsb, Payload length msb (6 bytes)
-                (byte)eUbxControlMessClassId.ePUBX, (byte)eUbxPUBXControlMessId.ePUBX04, 0, 1, 0, 0  //NMEA class, GPGGA ID, Message Tx Rate (set 1 message skip), XXX, XXX, XXX
+                (byte)eUBXClass.CFG, (byte)eUBXId.CFG_MSG, 6, 0x00,  //CFG_MSG class, CFG_MSG ID, Payload length lsb, Payload length msb (6 bytes)
+                (byte)eUBXClass.PNMEA, (byte)eUBXId.PNMEA_PUBX04, 0, 1, 0, 0  //NMEA class, GPGGA ID, Message Tx Rate (set 1 message skip), XXX, XXX, XXX
                 };
         //--------------------------
 
         // CFG_CFG - Save Configuration command
         public byte[] ubxCmdSaveCfg = {
-                (byte)eUbxControlClassId.eCFG, (byte)eUbxControlMessId.eCFG_CFG, 12, 0x00,  //CFG_CFG class, CFG_CFG ID, Payload length lsb, Payload length msb (12 bytes)
+                (byte)eUBXClass.CFG, (byte)eUBXId.CFG_CFG, 12, 0x00,  //CFG_CFG class, CFG_CFG ID, Payload length lsb, Payload length msb (12 bytes)
                 0x00, 0x00, 0x00, 0x00, 10, 0x00, 0x00, 0x00, 0x00, 0x00,  //Wildcard msg settings ID masks (save certain settings - whole cfg if all zeroes), and 4 bytes which will signify the save location to NVM/FLASH
                 0x00, 0x00  //Wildcard space for ChecksumLSB and ChecksumMSB
                 };
@@ -187,72 +187,72 @@ namespace WellaVio
         // poll commands)
 
         public byte[] ubxCmdPollCfgGGA = {
-                (byte)eUbxControlClassId.eCFG, (byte)eUbxControlMessId.eCFG_MSG, 2, 0x00,  //CFG_MSG class, CFG_MSG ID, Payload length lsb, Payload length msb (2 bytes)
-                (byte)eUbxControlMessClassId.eNMEA, (byte)eUbxNMEAControlMessId.eGPGGA  //NMEA class, GPGGA ID, Payload length lsb, Payload length msb (2 bytes)
+                (byte)eUBXClass.CFG, (byte)eUBXId.CFG_MSG, 2, 0x00,  //CFG_MSG class, CFG_MSG ID, Payload length lsb, Payload length msb (2 bytes)
+                (byte)eUBXClass.NMEA, (byte)eUBXId.NMEA_GGA  //NMEA class, GPGGA ID, Payload length lsb, Payload length msb (2 bytes)
                 };
 
         public byte[] ubxCmdPollCfgGLL = {
-                (byte)eUbxControlClassId.eCFG, (byte)eUbxControlMessId.eCFG_MSG, 2, 0x00,  //CFG_MSG class, CFG_MSG ID, Payload length lsb, Payload length msb (2 bytes)
-                (byte)eUbxControlMessClassId.eNMEA, (byte)eUbxNMEAControlMessId.eGPGLL  //NMEA class, GPGGA ID, Payload length lsb, Payload length msb (2 bytes)
+                (byte)eUBXClass.CFG, (byte)eUBXId.CFG_MSG, 2, 0x00,  //CFG_MSG class, CFG_MSG ID, Payload length lsb, Payload length msb (2 bytes)
+                (byte)eUBXClass.NMEA, (byte)eUBXId.NMEA_GLL  //NMEA class, GPGGA ID, Payload length lsb, Payload length msb (2 bytes)
                 };
         public byte[] ubxCmdPollCfgGSA = {
-                (byte)eUbxControlClassId.eCFG, (byte)eUbxControlMessId.eCFG_MSG, 2, 0x00,  //CFG_MSG class, CFG_MSG ID, Payload length lsb, Payload length msb (2 bytes)
-                (byte)eUbxControlMessClassId.eNMEA, (byte)eUbxNMEAControlMessId.eGPGSA  //NMEA class, GPGGA ID, Payload length lsb, Payload length msb (2 bytes)
+                (byte)eUBXClass.CFG, (byte)eUBXId.CFG_MSG, 2, 0x00,  //CFG_MSG class, CFG_MSG ID, Payload length lsb, Payload length msb (2 bytes)
+                (byte)eUBXClass.NMEA, (byte)eUBXId.NMEA_GSA  //NMEA class, GPGGA ID, Payload length lsb, Payload length msb (2 bytes)
                 };
 
         public byte[] ubxCmdPollCfgGSV = {
-                (byte)eUbxControlClassId.eCFG, (byte)eUbxControlMessId.eCFG_MSG, 2, 0x00,  //CFG_MSG class, CFG_MSG ID, Payload length lsb, Payload length msb (2 bytes)
-                (byte)eUbxControlMessClassId.eNMEA, (byte)eUbxNMEAControlMessId.eGPGSV  //NMEA class, GPGGA ID, Payload length lsb, Payload length msb (2 bytes)
+                (byte)eUBXClass.CFG, (byte)eUBXId.CFG_MSG, 2, 0x00,  //CFG_MSG class, CFG_MSG ID, Payload length lsb, Payload length msb (2 bytes)
+                (byte)eUBXClass.NMEA, (byte)eUBXId.NMEA_GSV  //NMEA class, GPGGA ID, Payload length lsb, Payload length msb (2 bytes)
                 };
 
         public byte[] ubxCmdPollCfgRMC = {
-                (byte)eUbxControlClassId.eCFG, (byte)eUbxControlMessId.eCFG_MSG, 2, 0x00,  //CFG_MSG class, CFG_MSG ID, Payload length lsb, Payload length msb (2 bytes)
-                (byte)eUbxControlMessClassId.eNMEA, (byte)eUbxNMEAControlMessId.eGPRMC  //NMEA class, GPGGA ID, Payload length lsb, Payload length msb (2 bytes)
+                (byte)eUBXClass.CFG, (byte)eUBXId.CFG_MSG, 2, 0x00,  //CFG_MSG class, CFG_MSG ID, Payload length lsb, Payload length msb (2 bytes)
+                (byte)eUBXClass.NMEA, (byte)eUBXId.NMEA_RMC  //NMEA class, GPGGA ID, Payload length lsb, Payload length msb (2 bytes)
                 };
 
         public byte[] ubxCmdPollCfgVTG = {
-                (byte)eUbxControlClassId.eCFG, (byte)eUbxControlMessId.eCFG_MSG, 2, 0x00,  //CFG_MSG class, CFG_MSG ID, Payload length lsb, Payload length msb (2 bytes)
-                (byte)eUbxControlMessClassId.eNMEA, (byte)eUbxNMEAControlMessId.eGPVTG  //NMEA class, GPGGA ID, Payload length lsb, Payload length msb (2 bytes)
+                (byte)eUBXClass.CFG, (byte)eUBXId.CFG_MSG, 2, 0x00,  //CFG_MSG class, CFG_MSG ID, Payload length lsb, Payload length msb (2 bytes)
+                (byte)eUBXClass.NMEA, (byte)eUBXId.NMEA_VTG  //NMEA class, GPGGA ID, Payload length lsb, Payload length msb (2 bytes)
                 };
 
         public byte[] ubxCmdPollCfgGRS = {
-                (byte)eUbxControlClassId.eCFG, (byte)eUbxControlMessId.eCFG_MSG, 2, 0x00,  //CFG_MSG class, CFG_MSG ID, Payload length lsb, Payload length msb (2 bytes)
-                (byte)eUbxControlMessClassId.eNMEA, (byte)eUbxNMEAControlMessId.eGPGRS  //NMEA class, GPGGA ID, Payload length lsb, Payload length msb (2 bytes)
+                (byte)eUBXClass.CFG, (byte)eUBXId.CFG_MSG, 2, 0x00,  //CFG_MSG class, CFG_MSG ID, Payload length lsb, Payload length msb (2 bytes)
+                (byte)eUBXClass.NMEA, (byte)eUBXId.NMEA_GRS  //NMEA class, GPGGA ID, Payload length lsb, Payload length msb (2 bytes)
                 };
 
         public byte[] ubxCmdPollCfgGST = {
-                (byte)eUbxControlClassId.eCFG, (byte)eUbxControlMessId.eCFG_MSG, 2, 0x00,  //CFG_MSG class, CFG_MSG ID, Payload length lsb, Payload length msb (2 bytes)
-                (byte)eUbxControlMessClassId.eNMEA, (byte)eUbxNMEAControlMessId.eGPGST  //NMEA class, GPGGA ID, Payload length lsb, Payload length msb (2 bytes)
+                (byte)eUBXClass.CFG, (byte)eUBXId.CFG_MSG, 2, 0x00,  //CFG_MSG class, CFG_MSG ID, Payload length lsb, Payload length msb (2 bytes)
+                (byte)eUBXClass.NMEA, (byte)eUBXId.NMEA_GST  //NMEA class, GPGGA ID, Payload length lsb, Payload length msb (2 bytes)
                 };
 
         public byte[] ubxCmdPollCfgZDA = {
-                (byte)eUbxControlClassId.eCFG, (byte)eUbxControlMessId.eCFG_MSG, 2, 0x00,  //CFG_MSG class, CFG_MSG ID, Payload length lsb, Payload length msb (2 bytes)
-                (byte)eUbxControlMessClassId.eNMEA, (byte)eUbxNMEAControlMessId.eGPZDA  //NMEA class, GPGGA ID, Payload length lsb, Payload length msb (2 bytes)
+                (byte)eUBXClass.CFG, (byte)eUBXId.CFG_MSG, 2, 0x00,  //CFG_MSG class, CFG_MSG ID, Payload length lsb, Payload length msb (2 bytes)
+                (byte)eUBXClass.NMEA, (byte)eUBXId.NMEA_ZDA  //NMEA class, GPGGA ID, Payload length lsb, Payload length msb (2 bytes)
                 };
 
         public byte[] ubxCmdPollCfgPUBX00 = {
-                (byte)eUbxControlClassId.eCFG, (byte)eUbxControlMessId.eCFG_MSG, 2, 0x00,  //CFG_MSG class, CFG_MSG ID, Payload length lsb, Payload length msb (2 bytes)
-                (byte)eUbxControlMessClassId.ePUBX, (byte)eUbxPUBXControlMessId.ePUBX00  //NMEA class, GPGGA ID, Payload length lsb, Payload length msb (2 bytes)
+                (byte)eUBXClass.CFG, (byte)eUBXId.CFG_MSG, 2, 0x00,  //CFG_MSG class, CFG_MSG ID, Payload length lsb, Payload length msb (2 bytes)
+                (byte)eUBXClass.PNMEA, (byte)eUBXId.PNMEA_PUBX00  //NMEA class, GPGGA ID, Payload length lsb, Payload length msb (2 bytes)
                 };
 
         public byte[] ubxCmdPollCfgPUBX01 = {
-                (byte)eUbxControlClassId.eCFG, (byte)eUbxControlMessId.eCFG_MSG, 2, 0x00,  //CFG_MSG class, CFG_MSG ID, Payload length lsb, Payload length msb (2 bytes)
-                (byte)eUbxControlMessClassId.ePUBX, (byte)eUbxPUBXControlMessId.ePUBX01  //NMEA class, GPGGA ID, Payload length lsb, Payload length msb (2 bytes)
+                (byte)eUBXClass.CFG, (byte)eUBXId.CFG_MSG, 2, 0x00,  //CFG_MSG class, CFG_MSG ID, Payload length lsb, Payload length msb (2 bytes)
+                (byte)eUBXClass.PNMEA, (byte)eUBXId.PNMEA_PUBX01  //NMEA class, GPGGA ID, Payload length lsb, Payload length msb (2 bytes)
                 };
 
         public byte[] ubxCmdPollCfgPUBX02 = {
-                (byte)eUbxControlClassId.eCFG, (byte)eUbxControlMessId.eCFG_MSG, 2, 0x00,  //CFG_MSG class, CFG_MSG ID, Payload length lsb, Payload length msb (2 bytes)
-                (byte)eUbxControlMessClassId.ePUBX, (byte)eUbxPUBXControlMessId.ePUBX02  //NMEA class, GPGGA ID, Payload length lsb, Payload length msb (2 bytes)
+                (byte)eUBXClass.CFG, (byte)eUBXId.CFG_MSG, 2, 0x00,  //CFG_MSG class, CFG_MSG ID, Payload length lsb, Payload length msb (2 bytes)
+                (byte)eUBXClass.PNMEA, (byte)eUBXId.PNMEA_PUBX02  //NMEA class, GPGGA ID, Payload length lsb, Payload length msb (2 bytes)
                 };
 
         public byte[] ubxCmdPollCfgPUBX03 = {
-                (byte)eUbxControlClassId.eCFG, (byte)eUbxControlMessId.eCFG_MSG, 2, 0x00,  //CFG_MSG class, CFG_MSG ID, Payload length lsb, Payload length msb (2 bytes)
-                (byte)eUbxControlMessClassId.ePUBX, (byte)eUbxPUBXControlMessId.ePUBX03  //NMEA class, GPGGA ID, Payload length lsb, Payload length msb (2 bytes)
+                (byte)eUBXClass.CFG, (byte)eUBXId.CFG_MSG, 2, 0x00,  //CFG_MSG class, CFG_MSG ID, Payload length lsb, Payload length msb (2 bytes)
+                (byte)eUBXClass.PNMEA, (byte)eUBXId.PNMEA_PUBX03  //NMEA class, GPGGA ID, Payload length lsb, Payload length msb (2 bytes)
                 };
 
         public byte[] ubxCmdPollCfgPUBX04 = {
-                (byte)eUbxControlClassId.eCFG, (byte)eUbxControlMessId.eCFG_MSG, 2, 0x00,  //CFG_MSG class, CFG_MSG ID, Payload length lsb, Payload length msb (2 bytes)
-                (byte)eUbxControlMessClassId.ePUBX, (byte)eUbxPUBXControlMessId.ePUBX04  //NMEA class, GPGGA ID, Payload length lsb, Payload length msb (2 bytes)
+                (byte)eUBXClass.CFG, (byte)eUBXId.CFG_MSG, 2, 0x00,  //CFG_MSG class, CFG_MSG ID, Payload length lsb, Payload length msb (2 bytes)
+                (byte)eUBXClass.PNMEA, (byte)eUBXId.PNMEA_PUBX04  //NMEA class, GPGGA ID, Payload length lsb, Payload length msb (2 bytes)
                 };
         //------------------------
 
