@@ -19,6 +19,9 @@ namespace WellaVio
         public const int DevCtlNDataBytes = 8;
         public const int InsatNDataBytes = 25;
 
+        //Address space of the firmware images in flash (4-byte addressable code memory)
+        public const eAddrSpaceCode addrspcConfigFlash = eAddrSpaceCode.ASSC_IRAM;
+
         //Special Commands
         public const string OM3BootloaderEnableString = "BOOTLOAD";
 

@@ -86,9 +86,9 @@ namespace TortadorSat1Programmer
         public const int DefaultTxDataLen = 16;
         public const long DefaultBch = 0xffffffff;
         public const long DefaultAltBch = 0x10261B0;
-        public const WellaVio.eTransmitType DefaultTxType = WellaVio.eTransmitType.GOES_X300;
-        public const WellaVio.eTxTypeMask DefaultTxTypeMask = eTxTypeMask.None;
-        public const WellaVio.eRandPattern DefaultModDataPattern = eRandPattern.DATA_RANDOM;
+        public const WellaVio.eTransmitType DefaultTxType = WellaVio.eTransmitType.GOES300;
+        public const WellaVio.eTxTypeMask DefaultTxTypeMask = eTxTypeMask.SRANDCH_TXTYPE_NORMAL;
+        public const WellaVio.eRandPattern DefaultModDataPattern = eRandPattern.SRAND_PATTERN_RANDOM;
         public const WellaVio.eDataType DefaultTxDataType = WellaVio.eDataType.ASCII;
 
         // shift register for the pseudo-random data generator
@@ -107,7 +107,7 @@ namespace TortadorSat1Programmer
         /// Starts on COM1; comboBoxComport_SelectedIndexChanged replaces the port name when a port
         /// is picked.
         /// </summary>
-        private SE12Control se12ctl = new SE12Control(eCommType.SerialPort, DefaultComport);
+        private SE12Control se12ctl = new SE12Control(eCommType.Rs232Comm, DefaultComport);
         // Form global copies of  GUI display info
         public string comport = DefaultComport;
         public string ComportIn = DefaultComport;
@@ -119,11 +119,11 @@ namespace TortadorSat1Programmer
        
         public WellaVio.SE12Control.StatusData sd = new WellaVio.SE12Control.StatusData();
 
-        public WellaVio.eRandPattern modDataPattern = WellaVio.eRandPattern.DATA_RANDOM;
+        public WellaVio.eRandPattern modDataPattern = WellaVio.eRandPattern.SRAND_PATTERN_RANDOM;
 
-        public WellaVio.eTransmitType txType = WellaVio.eTransmitType.GOES_X300;
+        public WellaVio.eTransmitType txType = WellaVio.eTransmitType.GOES300;
 
-        public WellaVio.eTxTypeMask txTypeMask = eTxTypeMask.None;
+        public WellaVio.eTxTypeMask txTypeMask = eTxTypeMask.SRANDCH_TXTYPE_NORMAL;
 
         public WellaVio.eDataType txDataType = eDataType.ASCII;
 
@@ -318,7 +318,7 @@ namespace TortadorSat1Programmer
             string s = "Bad Command Status: " +
                 "CmdType = " + se12ctl.LastCommand[2].ToString("X2") + " ";
 
-            if (se12ctl.LastPktIOStatus == SE12SerialBase.ePktIOStatus.PKT_OK)
+            if (se12ctl.LastPktIOStatus == SE12SerialBase.ePktIOStatus.OK)
             {
                 s += "RespStatus = " + se12ctl.LastResponse[3].ToString("X2");
                 // A 0x7E command answered with status 3 replaces the whole message with the GPS
@@ -333,22 +333,22 @@ namespace TortadorSat1Programmer
                 switch (se12ctl.LastPktIOStatus)
                 {
 
-                    case SE12SerialBase.ePktIOStatus.PKT_OK:
+                    case SE12SerialBase.ePktIOStatus.OK:
                         s += "Packet IO Completed OK";
                         break;
-                    case SE12SerialBase.ePktIOStatus.PKT_RESP_TIMEOUT_ERR:
+                    case SE12SerialBase.ePktIOStatus.RxTimeOut:
                         s += "[" + (++se12ctl.scom.CntRespTimeout).ToString() + "] ";
                         s += "Response Timeout";
                         break;
-                    case SE12SerialBase.ePktIOStatus.PKT_RESP_CHKSUM_ERR:
+                    case SE12SerialBase.ePktIOStatus.BadChecksum:
                         s += "[" + (++se12ctl.scom.CntBadPktCsum).ToString() + "] ";
                         s += "Bad Response Packet Checksum";
                         break;
-                    case SE12SerialBase.ePktIOStatus.PKT_BAD_COMPORT_ERR:
+                    case SE12SerialBase.ePktIOStatus.BadComPort:
                         s += "[" + (++se12ctl.scom.CntBadComPort).ToString() + "] ";
                         s += "Invalid Com Port";
                         break;
-                    case SE12SerialBase.ePktIOStatus.PKT_RESP_TYPECODE_ERR:
+                    case SE12SerialBase.ePktIOStatus.BadRsp:
                         s += "[" + (++se12ctl.scom.CntBadRespTypecode).ToString() + "] ";
                         s += "Bad Response Packet Typecode";
                         break;
@@ -641,7 +641,7 @@ namespace TortadorSat1Programmer
             string mainVersion = "unrecognized";
             string hsbVersion = "unrecognized";
 
-            WellaVio.eDevCtlOM3Baud devBaud = eDevCtlOM3Baud.OM3_X300_BAUD_9600;
+            WellaVio.eDevCtlOM3Baud devBaud = eDevCtlOM3Baud.BAUD_9600;
             int baudRate = 9600;
             int selectedBaudIndex = comboBoxSwLoadBaud.SelectedIndex;
 
