@@ -111,7 +111,7 @@ namespace WellaVio
                 for (int i = 0; i < ports.Length; i++)
                 {
                     port = ports[i];
-                    if (string.Compare(port, ComportIn.ToUpper()) == 0)
+                    if (string.Compare(port, ComportIn, true) == 0)
                         retval = true;
                     if (retval)
                     {

@@ -109,8 +109,8 @@ namespace WellaVio
         public string altLogfilePath { get { return AltLogfilePath; } set { AltLogfilePath = value; } }
 
         /// <summary>
-        /// The requested name is upper-cased, but the system names are compared as returned with an
-        /// ordinal, case-sensitive compare. An empty string always returns false.
+        /// The requested name is compared with the system names ignoring case, so "com1" matches
+        /// COM1 and /dev/ttyUSB0 matches as listed. An empty string always returns false.
         /// </summary>
         public static bool isComPortValid(string ComportIn)
         {
@@ -123,7 +123,7 @@ namespace WellaVio
                 for (int i = 0; i < ports.Length; i++)
                 {
                     port = ports[i];
-                    if (string.Compare(port, ComportIn.ToUpper()) == 0)
+                    if (string.Compare(port, ComportIn, true) == 0)
                         retval = true;
                     if (retval)
                     {
