@@ -1,3 +1,4 @@
+using System.IO;
 using System.IO.Ports;
 using System.Linq;
 using System.Reflection;
@@ -15,6 +16,21 @@ namespace TortadorSat1.Tests
             return (T)typeof(Form1).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
         }
 
+        static readonly string Firmware = Path.Combine(Transmitter.Root, "002_TortadorSat1Programmer/firmware/");
+        static readonly string GoodUnit = Firmware + "OM1_BOOTIMAGE_ONLY_V25.hex " + Firmware + "OM1_RS232_V28.hex";
+
+        // Opens the window with the unit's port picked in the ComPort box, clicks the named
+        // button and returns the form for its text boxes to be read.
+        static Form1 Click(Transmitter unit, string button)
+        {
+            Form1 form = new Form1();
+            form.Show();
+            Application.DoEvents();
+            Field<ComboBox>(form, "comboBoxComport").SelectedItem = unit.Port;
+            Field<Button>(form, button).PerformClick();
+            return form;
+        }
+
         // Job P1: the window opens, lists the serial ports and offers 9600 baud.
         [Fact]
         public void WindowListsPortsAndBaud()
@@ -26,6 +42,35 @@ namespace TortadorSat1.Tests
                 ComboBox ports = Field<ComboBox>(form, "comboBoxComport");
                 Assert.Equal(SerialPort.GetPortNames(), ports.Items.Cast<string>().ToArray());
                 Assert.Equal("9600", Field<ComboBox>(form, "comboBoxSwLoadBaud").Text);
+            }
+        }
+    
+        // Job P3: Check Firmware on a unit with the shipped boot and main images.
+        [Fact]
+        public void CheckFirmwareFindsNewestImages()
+        {
+            using (Transmitter unit = new Transmitter(GoodUnit))
+            using (Form1 form = Click(unit, "buttonCheckFirmware"))
+            {
+                Assert.Equal(" Boot 2.5, Main 2.8", Field<TextBox>(form, "textBoxCurrentFwVersion").Text);
+                Assert.Equal("TortadorSat-1 has newest firmware Main image. Firmware load is not needed", Field<TextBox>(form, "textBoxFwStatus").Text);
+            }
+        }
+
+        [Fact]
+        public void CheckFirmwareReportsOldMainAndWrongType()
+        {
+            using (Transmitter unit = new Transmitter(Firmware + "OM1_BOOTIMAGE_ONLY_V25.hex " + Path.Combine(Transmitter.Root, "tests/data/OM1_RS232_V27.hex")))
+            using (Form1 form = Click(unit, "buttonCheckFirmware"))
+            {
+                Assert.Equal(" Boot 2.5, Main 2.7", Field<TextBox>(form, "textBoxCurrentFwVersion").Text);
+                Assert.Equal("Old or corrupt firmware Main image.  Load New firmware", Field<TextBox>(form, "textBoxFwStatus").Text);
+            }
+            using (Transmitter unit = new Transmitter("--type 0x20 " + GoodUnit))
+            using (Form1 form = Click(unit, "buttonCheckFirmware"))
+            {
+                Assert.Equal("", Field<TextBox>(form, "textBoxCurrentFwVersion").Text);
+                Assert.Equal("TransmitterTypeCode =0x20 is NOT TortadorSat-1. Programmer is for TortadorSat-1 only!", Field<TextBox>(form, "textBoxFwStatus").Text);
             }
         }
     }
