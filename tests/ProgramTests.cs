@@ -73,5 +73,38 @@ namespace TortadorSat1.Tests
                 Assert.Equal("TransmitterTypeCode =0x20 is NOT TortadorSat-1. Programmer is for TortadorSat-1 only!", Field<TextBox>(form, "textBoxFwStatus").Text);
             }
         }
+    
+        // Job P4: Load Firmware on a unit with an older main image loads the main image alone.
+        [Fact]
+        public void LoadFirmwareReplacesOldMain()
+        {
+            using (Transmitter unit = new Transmitter(Firmware + "OM1_BOOTIMAGE_ONLY_V25.hex " + Path.Combine(Transmitter.Root, "tests/data/OM1_RS232_V27.hex")))
+            using (Form1 form = Click(unit, "buttonSwLoadStart"))
+            {
+                Assert.Equal(" Boot 2.5, Main 2.7", Field<TextBox>(form, "textBoxSwLoadVersionBefore").Text);
+                Assert.Equal("Boot 2.5 , Main 2.8", Field<TextBox>(form, "textBoxSwLoadVersionAfter").Text);
+                Assert.Equal("Firmware Load Completed Successfully.", Field<TextBox>(form, "textBoxStatus").Text);
+                string log = Field<RichTextBox>(form, "richTextBoxDebug").Text;
+                Assert.Contains("Flash Addr = 0040F000", log);
+                Assert.DoesNotContain("Flash Addr = 00400000", log);
+            }
+        }
+
+        [Fact]
+        public void LoadFirmwareOnErasedAndOnRefusingUnits()
+        {
+            using (Transmitter unit = new Transmitter())
+            using (Form1 form = Click(unit, "buttonSwLoadStart"))
+            {
+                Assert.Equal("Boot 2.5 , Main 2.8", Field<TextBox>(form, "textBoxSwLoadVersionAfter").Text);
+                Assert.Equal("Firmware Load Completed Successfully.", Field<TextBox>(form, "textBoxStatus").Text);
+            }
+            using (Transmitter unit = new Transmitter("--swload-status 8"))
+            using (Form1 form = Click(unit, "buttonSwLoadStart"))
+            {
+                Assert.Equal("Firmware Load FAILED! Retry the Firmware Load.", Field<TextBox>(form, "textBoxStatus").Text);
+                Assert.True(Field<Button>(form, "buttonSwLoadStart").Enabled);
+            }
+        }
     }
 }
