@@ -18,6 +18,7 @@ namespace TortadorSat1.Tests
 
         static readonly string Firmware = Path.Combine(Transmitter.Root, "002_TortadorSat1Programmer/firmware/");
         static readonly string GoodUnit = Firmware + "OM1_BOOTIMAGE_ONLY_V25.hex " + Firmware + "OM1_RS232_V28.hex";
+        static readonly string OldMainUnit = Firmware + "OM1_BOOTIMAGE_ONLY_V25.hex " + Path.Combine(Transmitter.Root, "tests/data/OM1_RS232_V27.hex");
 
         // Opens the window with the unit's port picked in the ComPort box, clicks the named
         // button and returns the form for its text boxes to be read.
@@ -44,41 +45,37 @@ namespace TortadorSat1.Tests
                 Assert.Equal("9600", Field<ComboBox>(form, "comboBoxSwLoadBaud").Text);
             }
         }
-    
+
+        // Clicks Check Firmware on the unit and compares the version and status boxes.
+        static void CheckFirmware(string unitOptions, string versions, string status)
+        {
+            using (Transmitter unit = new Transmitter(unitOptions))
+            using (Form1 form = Click(unit, "buttonCheckFirmware"))
+            {
+                Assert.Equal(versions, Field<TextBox>(form, "textBoxCurrentFwVersion").Text);
+                Assert.Equal(status, Field<TextBox>(form, "textBoxFwStatus").Text);
+            }
+        }
+
         // Job P3: Check Firmware on a unit with the shipped boot and main images.
         [Fact]
         public void CheckFirmwareFindsNewestImages()
         {
-            using (Transmitter unit = new Transmitter(GoodUnit))
-            using (Form1 form = Click(unit, "buttonCheckFirmware"))
-            {
-                Assert.Equal(" Boot 2.5, Main 2.8", Field<TextBox>(form, "textBoxCurrentFwVersion").Text);
-                Assert.Equal("TortadorSat-1 has newest firmware Main image. Firmware load is not needed", Field<TextBox>(form, "textBoxFwStatus").Text);
-            }
+            CheckFirmware(GoodUnit, " Boot 2.5, Main 2.8", "TortadorSat-1 has newest firmware Main image. Firmware load is not needed");
         }
 
         [Fact]
         public void CheckFirmwareReportsOldMainAndWrongType()
         {
-            using (Transmitter unit = new Transmitter(Firmware + "OM1_BOOTIMAGE_ONLY_V25.hex " + Path.Combine(Transmitter.Root, "tests/data/OM1_RS232_V27.hex")))
-            using (Form1 form = Click(unit, "buttonCheckFirmware"))
-            {
-                Assert.Equal(" Boot 2.5, Main 2.7", Field<TextBox>(form, "textBoxCurrentFwVersion").Text);
-                Assert.Equal("Old or corrupt firmware Main image.  Load New firmware", Field<TextBox>(form, "textBoxFwStatus").Text);
-            }
-            using (Transmitter unit = new Transmitter("--type 0x20 " + GoodUnit))
-            using (Form1 form = Click(unit, "buttonCheckFirmware"))
-            {
-                Assert.Equal("", Field<TextBox>(form, "textBoxCurrentFwVersion").Text);
-                Assert.Equal("TransmitterTypeCode =0x20 is NOT TortadorSat-1. Programmer is for TortadorSat-1 only!", Field<TextBox>(form, "textBoxFwStatus").Text);
-            }
+            CheckFirmware(OldMainUnit, " Boot 2.5, Main 2.7", "Old or corrupt firmware Main image.  Load New firmware");
+            CheckFirmware("--type 0x20 " + GoodUnit, "", "TransmitterTypeCode =0x20 is NOT TortadorSat-1. Programmer is for TortadorSat-1 only!");
         }
-    
+
         // Job P4: Load Firmware on a unit with an older main image loads the main image alone.
         [Fact]
         public void LoadFirmwareReplacesOldMain()
         {
-            using (Transmitter unit = new Transmitter(Firmware + "OM1_BOOTIMAGE_ONLY_V25.hex " + Path.Combine(Transmitter.Root, "tests/data/OM1_RS232_V27.hex")))
+            using (Transmitter unit = new Transmitter(OldMainUnit))
             using (Form1 form = Click(unit, "buttonSwLoadStart"))
             {
                 Assert.Equal(" Boot 2.5, Main 2.7", Field<TextBox>(form, "textBoxSwLoadVersionBefore").Text);

@@ -357,7 +357,7 @@ namespace WellaVio
             int crc;
             bool status;
 
-            crc = calc_crc(ref dataBytes, flash_addr, 4096);
+            crc = calc_crc(ref dataBytes, bufindex, 4096);
 
             status = CmdSwLoad( 0, flash_addr, crc, dataBytes, bufindex);
             return (status);
@@ -991,9 +991,9 @@ namespace WellaVio
                     tempDC = ((tempDC << 8) + LastResponse[5]);
                 }
 
-                // The raw value is a big-endian 16-bit count scaled by 2.5/1024, then offset and
-                // scaled again on the next line.
-                double Vout = (tempDC * 2.5000) / 1024;
+                // The raw value is a big-endian 16-bit count scaled to mV against 2.5 V over 1024,
+                // then mapped linearly through 800 mV at 27 degC, as AdcResults.Value does.
+                double Vout = (tempDC * 2.5000) / 1024 * 1000.0;
                 Vout = 27 + ((Vout - 800) * 100) / 265;
 
                 tempDegC = Vout;

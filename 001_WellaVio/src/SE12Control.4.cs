@@ -333,7 +333,7 @@ using WellaVio;
             MfgData MD = new MfgData();
             if (ReadMfgData (ref MD))
             {
-                // Clears the table length and all 28 bins together, so the stored length never
+                // Clears the table length and all 29 bins together, so the stored length never
                 // claims entries that hold old data.
                 MD.GoesHdr2_TcxoTempErrorTod = 0x0000;
                 MD.GoesHdr2_TcxoTempErrorTblLen = 0x0000;
@@ -365,6 +365,7 @@ using WellaVio;
                 MD.GoesHdr2_TcxoTempErrorBin25 = 0x0000;
                 MD.GoesHdr2_TcxoTempErrorBin26 = 0x0000;
                 MD.GoesHdr2_TcxoTempErrorBin27 = 0x0000;
+                MD.GoesHdr2_TcxoTempErrorBin28 = 0x0000;
 
                 if (WriteMfgData(MD)) //Write updated MfgData
                 {
@@ -984,7 +985,7 @@ using WellaVio;
                     double temp = 0; 
                     if (transmitterType == eTransmitterType.OM3)
                     {
-                            if (adcResultType == eAdcCmdType.TempSensor)
+                            if (adcResultType == eAdcCmdType.OM3_TempSensor)
                             {
                                 // Ticks are converted to mV against a 2.5 V reference over 1024
                                 // steps, then mapped linearly through 800 mV at 27 degC. Example:

@@ -1004,6 +1004,7 @@ namespace WellaVio
                 LastCommand[41] = (byte)((AltBchId>>8)&0xFF);
                 LastCommand[42] = (byte)((AltBchId>>0)&0xFF);
             }
+            LastCommand[43] = 0;                              // MeteoHRCtl: plain transmit
             m = 20;
             for (int k=0; k<m; k++) LastCommand[44+k] = 0; // Spare Data Bytes
             for (int i=0; i<dataLength; i++) LastCommand[64+i] = dataBytes[i];

@@ -19,7 +19,7 @@ namespace SE12Transmitter
         const int FlashSize = 0x4F000;
 
         static byte[] flash = new byte[FlashSize];
-        static Dictionary<int, byte> ram = new Dictionary<int, byte>();
+        static Dictionary<long, byte> ram = new Dictionary<long, byte>();
         static byte[] mfg = new byte[1252];
         static byte[] config = new byte[80];
         static byte[] globalParams = new byte[32];
@@ -36,6 +36,9 @@ namespace SE12Transmitter
         {
             for (int i = 0; i < FlashSize; i++) flash[i] = 0xFF;
             mfg[12] = 1;
+            status[0] = 0x2E;   // battery 12000 mV
+            status[1] = 0xE0;
+            status[2] = 25;     // temperature degC
             for (int i = 0; i < args.Length; i++)
             {
                 switch (args[i])
@@ -110,21 +113,22 @@ namespace SE12Transmitter
                 if (type == 4) upper = Convert.ToInt32(line.Substring(9, 4), 16) << 16;
                 if (type != 0) continue;
                 for (int i = 0; i < len; i++)
-                    WriteMemory(upper + addr + i, (byte)Convert.ToInt32(line.Substring(9 + 2 * i, 2), 16));
+                    WriteMemory(0, upper + addr + i, (byte)Convert.ToInt32(line.Substring(9 + 2 * i, 2), 16));
             }
         }
 
-        static byte ReadMemory(int addr)
+        // Flash answers at its addresses in any address space; other memory is kept per space.
+        static byte ReadMemory(int space, int addr)
         {
             if (addr >= FlashBase && addr < FlashBase + FlashSize) return flash[addr - FlashBase];
             byte v;
-            return ram.TryGetValue(addr, out v) ? v : (byte)0;
+            return ram.TryGetValue(((long)space << 32) | (uint)addr, out v) ? v : (byte)0;
         }
 
-        static void WriteMemory(int addr, byte v)
+        static void WriteMemory(int space, int addr, byte v)
         {
             if (addr >= FlashBase && addr < FlashBase + FlashSize) flash[addr - FlashBase] = v;
-            else ram[addr] = v;
+            else ram[((long)space << 32) | (uint)addr] = v;
         }
 
         // CRC-16 of the SE12 firmware load: init 0, reflected polynomial 0x8408, data fed
@@ -182,19 +186,19 @@ namespace SE12Transmitter
                     {
                         int addr = c.Length == 11 ? (c[4] << 24) | (c[5] << 16) | (c[6] << 8) | c[7] : (c[7] << 16) | (c[4] << 8) | c[5];
                         data = new byte[c.Length == 11 ? c[8] : c[6]];
-                        for (int i = 0; i < data.Length; i++) data[i] = ReadMemory(addr + i);
+                        for (int i = 0; i < data.Length; i++) data[i] = ReadMemory(c[3], addr + i);
                         break;
                     }
                 case 0x71: // Poke: 2-byte address and data (10), 4-byte address and 1 (11) or 4 (14) data bytes
                     if (c.Length == 10)
                     {
-                        WriteMemory((c[4] << 8) | c[5], c[6]);
-                        WriteMemory(((c[4] << 8) | c[5]) + 1, c[7]);
+                        WriteMemory(c[3], (c[4] << 8) | c[5], c[6]);
+                        WriteMemory(c[3], ((c[4] << 8) | c[5]) + 1, c[7]);
                     }
                     else
                     {
                         for (int i = 0; i < c.Length - 10; i++)
-                            WriteMemory(((c[4] << 24) | (c[5] << 16) | (c[6] << 8) | c[7]) + i, c[8 + i]);
+                            WriteMemory(c[3], ((c[4] << 24) | (c[5] << 16) | (c[6] << 8) | c[7]) + i, c[8 + i]);
                     }
                     break;
                 case 0x72: data = Slice(mfg, offset, c[7]); break;
@@ -228,7 +232,7 @@ namespace SE12Transmitter
                         st = swLoadStatus;
                         if (st == 0 && Crc16(c, 12, 4096) != ((c[10] << 8) | c[11])) st = 11;
                         if (st == 0)
-                            for (int i = 0; i < 4096; i++) WriteMemory(addr + i, c[12 + i]);
+                            for (int i = 0; i < 4096; i++) WriteMemory(0, addr + i, c[12 + i]);
                         break;
                     }
                 case 0x1D: // Version info: version at data 7, build time at 16, build date at 32
@@ -237,8 +241,16 @@ namespace SE12Transmitter
                     Encoding.ASCII.GetBytes("12:00:00").CopyTo(data, 16);
                     Encoding.ASCII.GetBytes("08/01/2026").CopyTo(data, 32);
                     break;
-                case 0x7D: // ReadAdc: 10-bit reading, most significant byte first
-                    data = new byte[] { 0x02, 0x00 };
+                case 0x7D: // ReadAdc: 10-bit reading, most significant byte first; 512 reads 25 degC
+                    // on the OM1 temperature sensor, 328 about 27 degC on the OM3 one (0x0F)
+                    data = c[3] == 0x0F ? new byte[] { 0x01, 0x48 } : new byte[] { 0x02, 0x00 };
+                    break;
+                case 0x7B: // DeviceControl: the RF power DAC (4) is read back from hardware register 2..3
+                    if (c[3] == 4)
+                    {
+                        WriteMemory(7, 2, c[4]);
+                        WriteMemory(7, 3, c[5]);
+                    }
                     break;
                 case 0x7E:
                     data = Gps(c);
