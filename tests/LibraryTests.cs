@@ -7,7 +7,7 @@ namespace TortadorSat1.Tests
     // Jobs L1 to L11: SE12Control as a caller uses it, against the transmitter stand-in.
     public sealed class LibraryTests : IDisposable
     {
-        readonly Transmitter unit = new Transmitter();
+        readonly StandIn unit = new StandIn();
         readonly SE12Control ctl;
 
         public LibraryTests()

@@ -16,13 +16,13 @@ namespace TortadorSat1.Tests
             return (T)typeof(Form1).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
         }
 
-        static readonly string Firmware = Path.Combine(Transmitter.Root, "002_TortadorSat1Programmer/firmware/");
+        static readonly string Firmware = Path.Combine(StandIn.Root, "002_TortadorSat1Programmer/firmware/");
         static readonly string GoodUnit = Firmware + "OM1_BOOTIMAGE_ONLY_V25.hex " + Firmware + "OM1_RS232_V28.hex";
-        static readonly string OldMainUnit = Firmware + "OM1_BOOTIMAGE_ONLY_V25.hex " + Path.Combine(Transmitter.Root, "tests/data/OM1_RS232_V27.hex");
+        static readonly string OldMainUnit = Firmware + "OM1_BOOTIMAGE_ONLY_V25.hex " + Path.Combine(StandIn.Root, "tests/data/OM1_RS232_V27.hex");
 
         // Opens the window with the unit's port picked in the ComPort box, clicks the named
         // button and returns the form for its text boxes to be read.
-        static Form1 Click(Transmitter unit, string button)
+        static Form1 Click(StandIn unit, string button)
         {
             Form1 form = new Form1();
             form.Show();
@@ -49,7 +49,7 @@ namespace TortadorSat1.Tests
         // Clicks Check Firmware on the unit and compares the version and status boxes.
         static void CheckFirmware(string unitOptions, string versions, string status)
         {
-            using (Transmitter unit = new Transmitter(unitOptions))
+            using (StandIn unit = new StandIn(unitOptions))
             using (Form1 form = Click(unit, "buttonCheckFirmware"))
             {
                 Assert.Equal(versions, Field<TextBox>(form, "textBoxCurrentFwVersion").Text);
@@ -75,7 +75,7 @@ namespace TortadorSat1.Tests
         [Fact]
         public void LoadFirmwareReplacesOldMain()
         {
-            using (Transmitter unit = new Transmitter(OldMainUnit))
+            using (StandIn unit = new StandIn(OldMainUnit))
             using (Form1 form = Click(unit, "buttonSwLoadStart"))
             {
                 Assert.Equal(" Boot 2.5, Main 2.7", Field<TextBox>(form, "textBoxSwLoadVersionBefore").Text);
@@ -90,13 +90,13 @@ namespace TortadorSat1.Tests
         [Fact]
         public void LoadFirmwareOnErasedAndOnRefusingUnits()
         {
-            using (Transmitter unit = new Transmitter())
+            using (StandIn unit = new StandIn())
             using (Form1 form = Click(unit, "buttonSwLoadStart"))
             {
                 Assert.Equal("Boot 2.5 , Main 2.8", Field<TextBox>(form, "textBoxSwLoadVersionAfter").Text);
                 Assert.Equal("Firmware Load Completed Successfully.", Field<TextBox>(form, "textBoxStatus").Text);
             }
-            using (Transmitter unit = new Transmitter("--swload-status 8"))
+            using (StandIn unit = new StandIn("--swload-status 8"))
             using (Form1 form = Click(unit, "buttonSwLoadStart"))
             {
                 Assert.Equal("Firmware Load FAILED! Retry the Firmware Load.", Field<TextBox>(form, "textBoxStatus").Text);

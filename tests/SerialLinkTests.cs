@@ -9,7 +9,7 @@ namespace TortadorSat1.Tests
         [Fact]
         public void PickedPortCarriesCommands()
         {
-            using (Transmitter unit = new Transmitter())
+            using (StandIn unit = new StandIn())
             {
                 SE12Control ctl = new SE12Control(eCommType.Rs232Comm, "COM1");
                 ctl.comPortName = unit.Port;

@@ -4,7 +4,8 @@ using WellaVio;
 namespace WellaVioExample
 {
     // Calls one representative of each WellaVio job on the transmitter at the port given as the
-    // first argument, and prints what came back.
+    // first argument, receives one DRGS demod packet on the port given as the second, and prints
+    // what came back.
     class Program
     {
         static void Main(string[] args)
@@ -87,6 +88,15 @@ namespace WellaVioExample
 
             // L12 channel to frequency
             Console.WriteLine("L12 INSAT channel 3: {0} MHz", ctl.InsatChannelToFreqMHz(3));
+
+            // L13 DRGS demod packet
+            DrgsSerialBase drgs = new DrgsSerialBase(eCommType.Rs232Comm, args[1]);
+            byte[] pkt;
+            int len;
+            DrgsSerialBase.ePktIOStatus st = drgs.RxDemodPktWithTimeout(out pkt, out len, 5);
+            DrgsDemodData d = new DrgsDemodData(pkt);
+            Console.WriteLine("L13 DRGS {0}: channel {1}, sequence {2}, {3} day {4} {5:D2}:{6:D2}:{7:D2}, data \"{8}\"", st, d.Chan, d.SeqNum,
+                d.RxYear, d.RxJulianDay, d.RxTimeHr, d.RxTimeMin, d.RxTimeSec, System.Text.Encoding.ASCII.GetString(d.DataBytes));
         }
     }
 }

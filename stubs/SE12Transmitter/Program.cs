@@ -1,6 +1,6 @@
 // Stand-in for the TortadorSat-1 transmitter (a device, not rebuilt here). It answers the SE12
 // commands that WellaVio.SE12Control sends, reading them on standard input and answering on
-// standard output; stubs/start-transmitter.sh joins both to a pty with socat.
+// standard output; stubs/start-standin.sh joins both to a pty with socat.
 //
 // Options: --type N (transmitter type code, default 0x12), --config68 N (configuration byte 68,
 // default 0), --gps N (manufacturing byte 12, GPS installed, default 1), --swload-status N (status
@@ -10,6 +10,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Text;
+using StandIns;
 
 namespace SE12Transmitter
 {
@@ -131,31 +132,11 @@ namespace SE12Transmitter
             else ram[((long)space << 32) | (uint)addr] = v;
         }
 
-        // CRC-16 of the SE12 firmware load: init 0, reflected polynomial 0x8408, data fed
-        // least-significant bit first, then two zero bytes.
-        static int Crc16(byte[] buf, int start, int length)
-        {
-            int crc = 0;
-            for (int i = 0; i < length + 2; i++)
-            {
-                int c = i < length ? buf[start + i] : 0;
-                for (int j = 0; j < 8; j++)
-                {
-                    bool xor = (crc & 1) != 0;
-                    crc >>= 1;
-                    if ((c & 1) != 0) crc |= 0x8000;
-                    if (xor) crc ^= 0x8408;
-                    c >>= 1;
-                }
-            }
-            return crc;
-        }
-
         // An image is good when the CRC run from its low address through its CRC MSB byte (two
         // below its top) comes out 0: the stored pair is then the CRC of the bytes below it.
         static bool ImageCrcOk(int low, int high)
         {
-            return Crc16(flash, low - FlashBase, high - 2 - low + 1) == 0;
+            return Crc.Crc16(flash, low - FlashBase, high - 2 - low + 1) == 0;
         }
 
         static void RunSelfTest()
@@ -230,7 +211,7 @@ namespace SE12Transmitter
                     {
                         int addr = (c[4] << 24) | (c[5] << 16) | (c[6] << 8) | c[7];
                         st = swLoadStatus;
-                        if (st == 0 && Crc16(c, 12, 4096) != ((c[10] << 8) | c[11])) st = 11;
+                        if (st == 0 && Crc.Crc16(c, 12, 4096) != ((c[10] << 8) | c[11])) st = 11;
                         if (st == 0)
                             for (int i = 0; i < 4096; i++) WriteMemory(0, addr + i, c[12 + i]);
                         break;

@@ -8,18 +8,18 @@ using Xunit;
 
 namespace TortadorSat1.Tests
 {
-    // Runs stubs/start-transmitter.sh (the transmitter stand-in on a pty) with the given options
+    // Runs stubs/start-standin.sh (a device stand-in on a pty) with the given options
     // until disposed. The test process runs with stubs/ptyshim.so preloaded, as README says.
-    public sealed class Transmitter : IDisposable
+    public sealed class StandIn : IDisposable
     {
         public static readonly string Root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../.."));
         static int next = 40;
         readonly Process script;
         public readonly string Port;
 
-        public Transmitter(string options = "")
+        public StandIn(string options = "")
         {
-            ProcessStartInfo psi = new ProcessStartInfo("bash", Path.Combine(Root, "stubs/start-transmitter.sh") + " /dev/ttyUSB" + next++ + " " + options);
+            ProcessStartInfo psi = new ProcessStartInfo("bash", Path.Combine(Root, "stubs/start-standin.sh") + " /dev/ttyUSB" + next++ + " " + options);
             psi.UseShellExecute = false;
             psi.RedirectStandardOutput = true;
             script = Process.Start(psi);
