@@ -181,6 +181,10 @@ namespace TortadorSat1.Tests
             Assert.True(ctl.OM3GpsGetFwVersion(out text));
             Assert.StartsWith("PMTK705", text);
             Assert.True(ctl.ConfigureGpsReceiver());
+            bool disabled;
+            Assert.True(ctl.DisableGps(false));
+            Assert.True(ctl.ReadGpsDisabled(out disabled));
+            Assert.False(disabled);
         }
 
         [Fact]

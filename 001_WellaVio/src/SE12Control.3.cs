@@ -567,8 +567,7 @@ namespace WellaVio
             {
                 disabled = false;
             }
-            // The result reflects the flag value, not the exchange status held in retVal.
-            return disabled;
+            return retVal;
         }
         
         public bool SetGoesHdr2ModeEnable(int val)

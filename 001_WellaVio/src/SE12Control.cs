@@ -383,7 +383,7 @@ namespace WellaVio
                     for (int i = 0; i < 16; i++)
                     {
                         cmd += LastCommand[i].ToString("X2");
-                        rsp += LastResponse[i].ToString("X2");
+                        if (LastResponse != null && i < LastResponse.Length) rsp += LastResponse[i].ToString("X2");
                     }
                     Trace.WriteLine(String.Format("Error - Bad Cmd or Response! CMD: " + cmd + " RSP: " + rsp));
                 }

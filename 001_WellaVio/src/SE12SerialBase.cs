@@ -382,6 +382,12 @@ namespace WellaVio
             {
                 // 1. Tx Cmd
                 ePktIOStatus TxStatus = TxCmd(CmdPkt, cmdLen);
+                if (TxStatus != ePktIOStatus.OK)
+                {
+                    RspPkt = RxBuf;
+                    rspLen = 0;
+                    return TxStatus;
+                }
                 CmdTxEndTime = DateTime.Now;
                 diffTime = CmdTxEndTime.Subtract(CmdTxStartTime);
                 CmdTxMsec = (int) diffTime.TotalMilliseconds;
@@ -549,6 +555,12 @@ namespace WellaVio
             {
                 // 1. Tx Cmd
                 ePktIOStatus TxStatus = TxCmd(CmdPkt, cmdLen);
+                if (TxStatus != ePktIOStatus.OK)
+                {
+                    RspPkt = RxBuf;
+                    rspLen = 0;
+                    return TxStatus;
+                }
                 // Response Rx Buffer processing
                 int rxByteCount = 0; // rxByteCount as it accumulates
                 byte rxByte = 0; //  In of Rx Serial Port
