@@ -46,6 +46,27 @@ namespace TortadorSat1.Tests
             }
         }
 
+        // Job P2: a port that goes after the window has listed the ports leaves the picked port
+        // as listed.
+        [Fact]
+        public void PickedPortStaysWhenAnEarlierPortGoes()
+        {
+            StandIn a = new StandIn(GoodUnit), b = new StandIn(GoodUnit);
+            using (Form1 form = new Form1())
+            {
+                form.Show();
+                Application.DoEvents();
+                ComboBox ports = Field<ComboBox>(form, "comboBoxComport");
+                bool aFirst = ports.Items.IndexOf(a.Port) < ports.Items.IndexOf(b.Port);
+                StandIn picked = aFirst ? b : a;
+                (aFirst ? a : b).Dispose();
+                ports.SelectedItem = picked.Port;
+                Field<Button>(form, "buttonCheckFirmware").PerformClick();
+                picked.Dispose();
+                Assert.Equal(" Boot 2.5, Main 2.8", Field<TextBox>(form, "textBoxCurrentFwVersion").Text);
+            }
+        }
+
         // Clicks Check Firmware on the unit and compares the version and status boxes.
         static void CheckFirmware(string unitOptions, string versions, string status)
         {
@@ -100,6 +121,7 @@ namespace TortadorSat1.Tests
             using (Form1 form = Click(unit, "buttonSwLoadStart"))
             {
                 Assert.Equal("Firmware Load FAILED! Retry the Firmware Load.", Field<TextBox>(form, "textBoxStatus").Text);
+                Assert.Contains("Error loading Boot Image!", Field<RichTextBox>(form, "richTextBoxDebug").Text);
                 Assert.True(Field<Button>(form, "buttonSwLoadStart").Enabled);
             }
         }

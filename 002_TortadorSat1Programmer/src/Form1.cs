@@ -284,9 +284,8 @@ namespace TortadorSat1Programmer
 
         private void comboBoxComport_SelectedIndexChanged(object sender, EventArgs e)
         {
-            string[] ports = System.IO.Ports.SerialPort.GetPortNames();
-            // The index is applied to a freshly read port list, so this assumes the ports have not
-            // changed since the list was bound at load.
+            // The index is applied to the port list bound at load, the list the box shows.
+            string[] ports = (string[])comboBoxComport.DataSource;
             comport = ports[comboBoxComport.SelectedIndex];
             se12ctl.comPortName = comport;
         }
@@ -437,6 +436,7 @@ namespace TortadorSat1Programmer
                 flash_data[i] = 0xff;
             }
 
+            StreamReader fwLoadFile = null;
             try
             {   
                 data_load_done = false;
@@ -456,7 +456,7 @@ namespace TortadorSat1Programmer
                     // file must be embedded under exactly that name. A missing resource gives a
                     // null stream, which StreamReader rejects with an exception. The catch below
                     // turns that into a message box and a false return.
-                    StreamReader fwLoadFile = new StreamReader(asy.GetManifestResourceStream(msg));
+                    fwLoadFile = new StreamReader(asy.GetManifestResourceStream(msg));
 
                     msg = "Reading Firmware file " + msg.Substring("TortadorSat1Programmer.".Length) + "...";
                     WriteMsgToDebugOutput(msg);
@@ -540,6 +540,7 @@ namespace TortadorSat1Programmer
             }
             catch (Exception ex)
             {
+                if (fwLoadFile != null) fwLoadFile.Close();
 
                 msg = "Error with SwLoad Data File " + swLoadDataPath;
                 MessageBox.Show(ex.Message);
@@ -578,6 +579,7 @@ namespace TortadorSat1Programmer
                     if (!swLoadOk)
                     {
                         error_count++;
+                        file_ok = false;
                         textBoxStatus.Text = swLoadOk ? "Command Completed Ok" : CmdErrorString(se12ctl);
 
                         iodump(se12ctl);
@@ -850,11 +852,9 @@ namespace TortadorSat1Programmer
                             iodump(se12ctl);
                         }
 
-                        // On a failure, CmdErrorString is called here and again on the next line,
-                        // so the matching scom counter advances by two.
                         textBoxStatus.Text = flag ? "Disable GPS during firmware load" : CmdErrorString(se12ctl);
 
-                        msg = flag ? "Disable GPS during image load" : CmdErrorString(se12ctl);
+                        msg = flag ? "Disable GPS during image load" : textBoxStatus.Text;
                         WriteMsgToDebugOutput(msg);
 
                         // The boot image is written first, then the assembly loader. If the boot
@@ -978,12 +978,12 @@ namespace TortadorSat1Programmer
 
                             textBoxStatus.Text = flag ? "Disable GPS during Main image load" : CmdErrorString(se12ctl);
 
-                            msg = flag ? "Disable GPS during Main image load" : CmdErrorString(se12ctl);
+                            msg = flag ? "Disable GPS during Main image load" : textBoxStatus.Text;
                             WriteMsgToDebugOutput(msg);
 
-                            flag = LoadFirmwareFileToFlash(RS232ImageFilename);
-                            // Success of the main load is judged by the CRC self-test that
-                            // follows.
+                            fwLoadResult = LoadFirmwareFileToFlash(RS232ImageFilename);
+                            // Success of the main load needs every block written and the CRC
+                            // self-test that follows to pass.
                             msg = "Verifying CRC on Firmware Main image...";
                             WriteMsgToDebugOutput(msg);
                             flag = verifyFwImageCrcs(out bootImageNeedsUpdate, out mainImageNeedsUpdate, out hsbImageNeedsUpdate);
@@ -999,7 +999,13 @@ namespace TortadorSat1Programmer
                             }
                             else
                             {
-                                if (mainImageNeedsUpdate)
+                                if (!fwLoadResult)
+                                {
+                                    msg = "Error loading Main Image!";
+                                    textBoxStatus.Text = "Firmware Load Error.";
+                                    WriteMsgToDebugOutput(msg);
+                                }
+                                else if (mainImageNeedsUpdate)
                                 {
                                     msg = "Main (RS232) image CRC is OK";
                                     WriteMsgToDebugOutput(msg);
@@ -1072,10 +1078,10 @@ namespace TortadorSat1Programmer
 
                                 textBoxStatus.Text = flag ? "Disable GPS during firmware load" : CmdErrorString(se12ctl);
 
-                                msg = flag ? "Disable GPS during firmware load" : CmdErrorString(se12ctl);
+                                msg = flag ? "Disable GPS during firmware load" : textBoxStatus.Text;
                                 WriteMsgToDebugOutput(msg);
 
-                                flag = LoadFirmwareFileToFlash(HSBImageFilename);
+                                fwLoadResult = LoadFirmwareFileToFlash(HSBImageFilename);
                                 msg = "Verifying CRC on Firmware HSB image...";
                                 WriteMsgToDebugOutput(msg);
                                 flag = verifyFwImageCrcs(out bootImageNeedsUpdate, out mainImageNeedsUpdate, out hsbImageNeedsUpdate);
@@ -1091,7 +1097,13 @@ namespace TortadorSat1Programmer
                                 }
                                 else
                                 {
-                                    if (hsbImageNeedsUpdate)
+                                    if (!fwLoadResult)
+                                    {
+                                        msg = "Error loading HSB Image!";
+                                        textBoxStatus.Text = "Firmware Load Error.";
+                                        WriteMsgToDebugOutput(msg);
+                                    }
+                                    else if (hsbImageNeedsUpdate)
                                     {
                                         msg = "HSB image CRC is OK";
                                         WriteMsgToDebugOutput(msg);
