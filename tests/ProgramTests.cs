@@ -16,7 +16,7 @@ namespace TortadorSat1.Tests
             return (T)typeof(Form1).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
         }
 
-        static readonly string Firmware = Path.Combine(StandIn.Root, "002_TortadorSat1Programmer/firmware/");
+        static readonly string Firmware = Path.Combine(StandIn.Root, "TortadorSat1Programmer/firmware/");
         static readonly string GoodUnit = Firmware + "OM1_BOOTIMAGE_ONLY_V25.hex " + Firmware + "OM1_RS232_V28.hex";
         static readonly string OldMainUnit = Firmware + "OM1_BOOTIMAGE_ONLY_V25.hex " + Path.Combine(StandIn.Root, "tests/data/OM1_RS232_V27.hex");
 
