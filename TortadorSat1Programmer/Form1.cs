@@ -320,9 +320,9 @@ namespace TortadorSat1Programmer
             if (se12ctl.LastPktIOStatus == SE12SerialBase.ePktIOStatus.OK)
             {
                 s += "RespStatus = " + se12ctl.LastResponse[3].ToString("X2");
-                // A 0x7E command answered with status 3 replaces the whole message with the GPS
+                // A GPS command answered with status 3 replaces the whole message with the GPS
                 // text.
-                if (se12ctl.LastCommand[2] == 0x7e && se12ctl.LastResponse[3] == 3)
+                if (se12ctl.LastCommand[2] == (byte)SE12Control.eSE12CmdTypecode.Gps && se12ctl.LastResponse[3] == 3)
                 {
                     s = "No Response From GPS Receiver";
                 }

@@ -741,7 +741,7 @@ using WellaVio;
             // bytes are the same fixed sequence in both.
             LastCommand[0] = 0x01;
             LastCommand[1] = 0x00;
-            LastCommand[2] = 0x79;
+            LastCommand[2] = (byte)eSE12CmdTypecode.FailSafe_OM3;
             LastCommand[3] = 0x01;
             LastCommand[4] = 0xAA; 
             LastCommand[5] = 0xAA; 
@@ -764,7 +764,7 @@ using WellaVio;
         {
             LastCommand[0] = 0x01;
             LastCommand[1] = 0x00;
-            LastCommand[2] = 0x79;
+            LastCommand[2] = (byte)eSE12CmdTypecode.FailSafe_OM3;
             LastCommand[3] = 0x00;
             LastCommand[4] = 0xAA; 
             LastCommand[5] = 0xAA; 
@@ -787,7 +787,7 @@ using WellaVio;
         {
             LastCommand[0] = 0x01;
             LastCommand[1] = 0x00;
-            LastCommand[2] = 0x1F;
+            LastCommand[2] = (byte)eSE12CmdTypecode.GetAntGain;
             LastCommand[3] = 0x00;
             LastCommand[4] = 0x04;
             LastCommandLength = 5;
@@ -818,7 +818,7 @@ using WellaVio;
 
             LastCommand[0] = 0x01; 
             LastCommand[1] = 0x00; 
-            LastCommand[2] = 0x12;                     //0x12 is CTRL_CMD_SET_ANT_GAIN
+            LastCommand[2] = (byte)eSE12CmdTypecode.SetAntGain;
             LastCommand[3] = (byte) ((antGainEnabled) ? 1 : 0);
             LastCommand[4] = (byte) antGainTenthsDb;
             LastCommand[5] = 0x00;

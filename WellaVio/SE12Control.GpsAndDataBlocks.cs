@@ -14,7 +14,7 @@ namespace WellaVio
         /// </summary>
         public bool CmdGps(int ctl, int expRespId, int expRespClass, byte[] cmdBytes, int numCmdBytes)           { LastCommand[0] = 1;
             LastCommand[1] = 0;
-            LastCommand[2] = 0x7e;
+            LastCommand[2] = (byte)eSE12CmdTypecode.Gps;
             LastCommand[3] = (byte)ctl;
             LastCommand[4] = (byte)expRespId;
             LastCommand[5] = (byte)expRespClass;
@@ -42,7 +42,7 @@ namespace WellaVio
         /// </summary>
         public bool CmdGps3(int ctl, int expRspHdrNumBytes, byte[] cmdExpRspBytes, int numCmdBytes)           { LastCommand[0] = 1;
             LastCommand[1] = 0;
-            LastCommand[2] = 0x7e;
+            LastCommand[2] = (byte)eSE12CmdTypecode.Gps;
             LastCommand[3] = (byte)ctl;
             LastCommand[4] = (byte)expRspHdrNumBytes;
             LastCommand[5] = 0;

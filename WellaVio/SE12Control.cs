@@ -408,7 +408,7 @@ namespace WellaVio
             // Load Command Buffer
             LastCommand[0] = 1;                            // EMC
             LastCommand[1] = 0;                            // Spare
-            LastCommand[2] = 16;                           // Command Opcode
+            LastCommand[2] = (byte)eSE12CmdTypecode.GetBchId;
             // A nonzero byte 3 selects the identifier stored in flash. Any other selection sends
             // 0.
             if (BchIdSelect == eGetSetBchCtl.FlashBchId) LastCommand[3] = 1; else LastCommand[3] = 0;
@@ -448,7 +448,7 @@ namespace WellaVio
             // Load Command Buffer
             LastCommand[0] = 1;                            // EMC
             LastCommand[1] = 0;                            // Spare
-            LastCommand[2] = 17;                           // Command Opcode
+            LastCommand[2] = (byte)eSE12CmdTypecode.SetBchId;
             LastCommand[3] = (byte)BchIdSelect;
             // The identifier is sent as four bytes, most significant byte first, the same order
             // CmdGetBchId reads it back.
@@ -470,7 +470,7 @@ namespace WellaVio
             // Load Command Buffer
             LastCommand[0] = 1;                            // EMC
             LastCommand[1] = 0;                            // Spare
-            LastCommand[2] = 19;                           // Command Opcode
+            LastCommand[2] = (byte)eSE12CmdTypecode.LoadTod;
             LastCommand[3] = 0;                            // Spare
             LastCommand[4] = (byte)xmtrTodyear;
             // The day of year is split into two bytes, high byte first. Day 300 (0x012C) is sent
@@ -499,7 +499,7 @@ namespace WellaVio
             // Load Command Buffer
             LastCommand[0] = 1;                            // EMC
             LastCommand[1] = 0;                            // Spare
-            LastCommand[2] = 19;                           // Command Opcode
+            LastCommand[2] = (byte)eSE12CmdTypecode.LoadTod;
             LastCommand[3] = 0;                            // Spare
             // The clock format counts years from 1992 in one byte, so 2024 is sent as 32 and only
             // years 1992 to 2247 fit.
@@ -524,7 +524,7 @@ namespace WellaVio
             // Load Command Buffer
             LastCommand[0] = 1;                            // EMC
             LastCommand[1] = 0;                            // Spare
-            LastCommand[2] = 20;                           // Command Opcode
+            LastCommand[2] = (byte)eSE12CmdTypecode.GetTod;
             LastCommand[3] = 0;                            // Spare
             LastCommand[4] = 4;                            // EOM
             LastCommandLength = 5;
@@ -544,7 +544,7 @@ namespace WellaVio
             // Load Command Buffer
             LastCommand[0] = 1;                            // EMC
             LastCommand[1] = 0;                            // Spare
-            LastCommand[2] = 20;                           // Command Opcode
+            LastCommand[2] = (byte)eSE12CmdTypecode.GetTod;
             LastCommand[3] = 0;                            // Spare
             LastCommand[4] = 4;                            // EOM
             LastCommandLength = 5;
@@ -603,7 +603,7 @@ namespace WellaVio
             // Load Command Buffer
             LastCommand[0] = 1;                            // EMC
             LastCommand[1] = 0;                            // Spare
-            LastCommand[2] = 22;                           // Command Opcode
+            LastCommand[2] = (byte)eSE12CmdTypecode.CancelTransmit;
             LastCommand[3] = 0;                            // Spare             
             LastCommand[4] = (byte)(year - 1992);
             LastCommand[5] = (byte)(JulianDay>>8);
@@ -627,7 +627,7 @@ namespace WellaVio
             // Load Command Buffer
             LastCommand[0] = 1;                            // EMC
             LastCommand[1] = 0;                            // Spare
-            LastCommand[2] = 22;                           // Command Opcode
+            LastCommand[2] = (byte)eSE12CmdTypecode.CancelTransmit;
             LastCommand[3] = 0;                            // Spare             
             // Here the caller supplies the day of year directly, and the year is still sent as an
             // offset from 1992.
@@ -652,7 +652,7 @@ namespace WellaVio
             // Load Command Buffer
             LastCommand[0] = 1;                            // EMC
             LastCommand[1] = 0;                            // Spare
-            LastCommand[2] = 23;                           // Command Opcode
+            LastCommand[2] = (byte)eSE12CmdTypecode.DisplayTransmitQueue;
             LastCommand[3] = (byte)QueueEntry;
             LastCommand[4] = (byte)QEPage;
             LastCommand[5] = 0;                            // Spare
@@ -669,7 +669,7 @@ namespace WellaVio
             // Load Command Buffer
             LastCommand[0] = 1;                            // EMC
             LastCommand[1] = 0;                            // Spare
-            LastCommand[2] = 24;                           // Command Opcode
+            LastCommand[2] = (byte)eSE12CmdTypecode.Query;
             LastCommand[3] = 0;                            // Spare             
             LastCommand[4] = 4;                            // EOM
             LastCommandLength = 5;
@@ -684,8 +684,7 @@ namespace WellaVio
             // Load Command Buffer
             LastCommand[0] = 1;                            // EMC
             LastCommand[1] = 0;                            // Spare
-            // The opcode byte sent is the value of InsatNDataBytes, which is 25.
-            LastCommand[2] = (byte)InsatNDataBytes;        // Command Opcode  
+            LastCommand[2] = (byte)eSE12CmdTypecode.GetConfigData;
             LastCommand[3] = 0;					           // Spare
             LastCommand[4] = 0;				               // Spare
             // The offset is sent as two bytes, high byte first, so offsets up to 65535 can be
@@ -707,7 +706,7 @@ namespace WellaVio
             // Load Command Buffer
             LastCommand[0] = 1;                            // EMC
             LastCommand[1] = 0;                            // Spare
-            LastCommand[2] = 26;                           // Command Opcode  
+            LastCommand[2] = (byte)eSE12CmdTypecode.SetConfigData;
             LastCommand[3] = 0;					           // Spare
             LastCommand[4] = 0;				               // Spare
             LastCommand[5] = (byte)(offset>>8);	           // Offset MSB
@@ -733,7 +732,7 @@ namespace WellaVio
             // Load Command Buffer
             LastCommand[0] = 1;                            // EMC
             LastCommand[1] = 0;                            // Spare
-            LastCommand[2] = 28;                           // Command Opcode  
+            LastCommand[2] = (byte)eSE12CmdTypecode.GetGlobalParam;
             LastCommand[3] = 0;					           // Spare
             LastCommand[4] = 4;			                   // Command Terminator
             LastCommandLength = 5;
@@ -748,7 +747,7 @@ namespace WellaVio
             // Load Command Buffer
             LastCommand[0] = 1;                            // EMC
             LastCommand[1] = 0;                            // Spare
-            LastCommand[2] = 27;                           // Command Opcode
+            LastCommand[2] = (byte)eSE12CmdTypecode.SetGlobalParam;
 			// gpData must hold at least 32 bytes. Exactly 32 are copied into bytes 3 to 34.
 			Array.Copy(gpData, 0, LastCommand, 3, 32);     // Load 32 global parameter data bytes
 			LastCommand[35] = 0;						   // Spare
@@ -765,7 +764,7 @@ namespace WellaVio
             // Load Command Buffer
             LastCommand[0] = 1;                            // EMC
             LastCommand[1] = 0;                            // Spare
-            LastCommand[2] = 29;                           // Command Opcode  
+            LastCommand[2] = (byte)eSE12CmdTypecode.GetVersionInfo;
             LastCommand[3] = 0;					           // Spare
             LastCommand[4] = 4;			                   // Command Terminator
             LastCommandLength = 5;
@@ -848,7 +847,7 @@ namespace WellaVio
             // Load Command Buffer
             LastCommand[0] = 1;                               // EMC
             LastCommand[1] = 0;                               // Spare
-            LastCommand[2] = 30;                              // Command Opcode  
+            LastCommand[2] = (byte)eSE12CmdTypecode.Transmit;
             LastCommand[3] = (byte)(flags&0xFF);              // Flags
             LastCommand[4] = 0;					              // Spare
             LastCommand[5] = (byte)year;
@@ -966,7 +965,7 @@ namespace WellaVio
             // Load Command Buffer
             LastCommand[0] = 1;                               // EMC
             LastCommand[1] = 0;                               // Spare
-            LastCommand[2] = 30;                              // Command Opcode  
+            LastCommand[2] = (byte)eSE12CmdTypecode.Transmit;
             LastCommand[3] = (byte)(flags&0xFF);              // Flags
             // This uses the same opcode as CmdTransmit, but bytes 4 to 11 carry the random window
             // size and window start instead of an absolute start time.
