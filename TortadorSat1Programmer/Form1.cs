@@ -611,9 +611,7 @@ namespace TortadorSat1Programmer
         /// <summary>
         /// Confirms the unit is an TortadorSat-1, reads versions and checks CRCs. Then loads boot, main
         /// and, when checked, HSB in that order, each only when needed and while brain_ok holds.
-        /// Finally re-enables and confirms GPS and re-checks the CRCs. The NeedsUpdate and
-        /// UpgradeNeeded flags here are true when an image is good, so a load happens when they are
-        /// false.
+        /// Finally re-enables and confirms GPS and re-checks the CRCs.
         /// </summary>
         private void buttonSwLoadStart_Click(object sender, EventArgs e)
         {
@@ -647,13 +645,13 @@ namespace TortadorSat1Programmer
             int baudRate = 9600;
             int selectedBaudIndex = comboBoxSwLoadBaud.SelectedIndex;
 
-            bool bootImageNeedsUpdate = false;
-            bool mainImageNeedsUpdate = false;
-            bool hsbImageNeedsUpdate = false;
+            bool bootCrcOk = false;
+            bool mainCrcOk = false;
+            bool hsbCrcOk = false;
 
-            bool bootImageUpgradeNeeded = false;
-            bool mainImageUpgradeNeeded = false;
-            bool hsbImageUpgradeNeeded = false;
+            bool bootImageOk = false;
+            bool mainImageOk = false;
+            bool hsbImageOk = false;
 
             bool imageLoadAttempted = false;
             
@@ -662,7 +660,7 @@ namespace TortadorSat1Programmer
 
             string msg = "";
 
-            int dummy = 0;
+            int xmtrTypeCode = 0;
             int goes2Flag = 0;
             richTextBoxDebug.Text = "";
 
@@ -677,7 +675,7 @@ namespace TortadorSat1Programmer
             }
             else
             {
-                dummy = readback[7]; // getXmtrTypeCode
+                xmtrTypeCode = readback[7]; // getXmtrTypeCode
             }
 
             if (commErrorCnt > 0)
@@ -694,7 +692,7 @@ namespace TortadorSat1Programmer
                 // not be 1.
                 goes2Flag = 0;
                 // check OM1-only brain version before firmware upgrade in case related boards are connected
-                if (dummy == xmtrTypeCode_OM1_NoGps || dummy == xmtrTypeCode_OM1_WithGps)
+                if (xmtrTypeCode == xmtrTypeCode_OM1_NoGps || xmtrTypeCode == xmtrTypeCode_OM1_WithGps)
                 {
                     if (!se12ctl.ReadConfigData1ByteValue(68, out goes2Flag))   // common Goes2Flag config address
                     {
@@ -721,9 +719,9 @@ namespace TortadorSat1Programmer
                     textBoxStatus.Text = "Comm Error. Check Power/Data Connections.";
                 }
                 // Confirm transmitter is correct family and brain for this programmer utility
-                else if (goes2Flag == 0 && (dummy == xmtrTypeCode_OM1_NoGps || dummy == xmtrTypeCode_OM1_WithGps))
+                else if (goes2Flag == 0 && (xmtrTypeCode == xmtrTypeCode_OM1_NoGps || xmtrTypeCode == xmtrTypeCode_OM1_WithGps))
                 {
-                    msg = string.Format("Transmitter Typecode 0x{0:X} and Goes2Flag 0x{1:X} Ok", dummy, goes2Flag);
+                    msg = string.Format("Transmitter Typecode 0x{0:X} and Goes2Flag 0x{1:X} Ok", xmtrTypeCode, goes2Flag);
                     WriteMsgToDebugOutput(msg);
 
                     textBoxStatus.Text = "TortadorSat-1 Type Confirmed, Proceeding.....";
@@ -740,7 +738,7 @@ namespace TortadorSat1Programmer
                     }
                     else
                     {
-                        msg = string.Format("TransmitterTypeCode =0x{0:X} is NOT TortadorSat-1. Programmer is for TortadorSat-1 only!", dummy);
+                        msg = string.Format("TransmitterTypeCode =0x{0:X} is NOT TortadorSat-1. Programmer is for TortadorSat-1 only!", xmtrTypeCode);
                     }
                     WriteMsgToDebugOutput(msg);
                     textBoxStatus.Text = msg;
@@ -791,7 +789,7 @@ namespace TortadorSat1Programmer
                     WriteMsgToDebugOutput(msg);
 
 
-                    if (!verifyFwImageCrcs(out bootImageNeedsUpdate, out mainImageNeedsUpdate, out hsbImageNeedsUpdate))
+                    if (!verifyFwImageCrcs(out bootCrcOk, out mainCrcOk, out hsbCrcOk))
                     {
                         msg = string.Format("Comm Error. Check Power/Data Connections.");
                         WriteMsgToDebugOutput(msg);
@@ -800,14 +798,14 @@ namespace TortadorSat1Programmer
                     else
                     {
 
-                        msg = string.Format("Boot {0} CRC " + (bootImageNeedsUpdate ? "Ok" : "Error"), bootVersion);
+                        msg = string.Format("Boot {0} CRC " + (bootCrcOk ? "Ok" : "Error"), bootVersion);
                         WriteMsgToDebugOutput(msg);
-                        msg = string.Format("Main (RS232) {0} CRC " + (mainImageNeedsUpdate ? "Ok" : "Error"), mainVersion);
+                        msg = string.Format("Main (RS232) {0} CRC " + (mainCrcOk ? "Ok" : "Error"), mainVersion);
                         WriteMsgToDebugOutput(msg);
 
                         if (checkBoxUpdateHsb.Checked)
                         {
-                           msg = string.Format("HSB {0} CRC " + (hsbImageNeedsUpdate ? "Ok" : "Error"), hsbVersion);
+                           msg = string.Format("HSB {0} CRC " + (hsbCrcOk ? "Ok" : "Error"), hsbVersion);
                             WriteMsgToDebugOutput(msg);
                         }
                     }
@@ -815,14 +813,14 @@ namespace TortadorSat1Programmer
 
                     // True means the boot CRC passed. Boot is judged by CRC alone, never by
                     // version.
-                    if (bootImageNeedsUpdate) { bootImageUpgradeNeeded = true; }
-                    else bootImageUpgradeNeeded = false;
+                    if (bootCrcOk) { bootImageOk = true; }
+                    else bootImageOk = false;
 
                     // only displays VERSION INFORMATION, does not take any actions! 
-                    msg = string.Format("Boot {0} " + (bootImageUpgradeNeeded ? "Ok" : "Corrupt"), bootVersion);
+                    msg = string.Format("Boot {0} " + (bootImageOk ? "Ok" : "Corrupt"), bootVersion);
                     WriteMsgToDebugOutput(msg);
 
-                    if (!bootImageUpgradeNeeded)
+                    if (!bootImageOk)
                     {
                         textBoxStatus.Text = "Boot image Update Needed";
                         Application.DoEvents();
@@ -836,7 +834,7 @@ namespace TortadorSat1Programmer
                     //
                     // Load Boot Image when its CRC failed
                     //
-                    if (brain_ok && !bootImageUpgradeNeeded)
+                    if (brain_ok && !bootImageOk)
                     {
                         // The boot load happens only when the boot CRC failed.
                         imageLoadAttempted = true;
@@ -898,7 +896,7 @@ namespace TortadorSat1Programmer
                         // This check refreshes all three flags, so the main and HSB decisions
                         // below use CRC results taken after the boot load. The version strings are
                         // not re-read.
-                        flag = verifyFwImageCrcs(out bootImageNeedsUpdate, out mainImageNeedsUpdate, out hsbImageNeedsUpdate);
+                        flag = verifyFwImageCrcs(out bootCrcOk, out mainCrcOk, out hsbCrcOk);
 
                         if (!flag)
                         {
@@ -914,7 +912,7 @@ namespace TortadorSat1Programmer
                         {
 
                             
-                            if (bootImageNeedsUpdate)
+                            if (bootCrcOk)
                             {
                                 msg = "Boot image CRC is OK";
                                 WriteMsgToDebugOutput(msg);
@@ -939,14 +937,14 @@ namespace TortadorSat1Programmer
                     //
 
                     // check if main image needs update
-                    if (mainImageNeedsUpdate && mainVersion.Equals(latestFirmware)) mainImageUpgradeNeeded = true;
-                    else mainImageUpgradeNeeded = false;
+                    if (mainCrcOk && mainVersion.Equals(latestFirmware)) mainImageOk = true;
+                    else mainImageOk = false;
 
                     // only displays VERSION INFORMATION, does not take any actions! 
-                    msg = string.Format("Main {0} " + (mainImageUpgradeNeeded ? "Ok" : "Old or Corrupt"), mainVersion);
+                    msg = string.Format("Main {0} " + (mainImageOk ? "Ok" : "Old or Corrupt"), mainVersion);
                     WriteMsgToDebugOutput(msg);
 
-                    if (!mainImageUpgradeNeeded)
+                    if (!mainImageOk)
                     {
                         textBoxStatus.Text = "Firmware Main image Update Needed";
                         Application.DoEvents();
@@ -961,7 +959,7 @@ namespace TortadorSat1Programmer
                     // Main loads unless its CRC passed and its pre-load version read "2.8"
                     // (latestFirmware). An unrecognized or older version forces a reload even with
                     // a good CRC.
-                    if (brain_ok && !mainImageUpgradeNeeded)
+                    if (brain_ok && !mainImageOk)
                     {
                         imageLoadAttempted = true;
                         textBoxStatus.Text = "Firmware Main image Load In Progress...";
@@ -986,7 +984,7 @@ namespace TortadorSat1Programmer
                             // self-test that follows to pass.
                             msg = "Verifying CRC on Firmware Main image...";
                             WriteMsgToDebugOutput(msg);
-                            flag = verifyFwImageCrcs(out bootImageNeedsUpdate, out mainImageNeedsUpdate, out hsbImageNeedsUpdate);
+                            flag = verifyFwImageCrcs(out bootCrcOk, out mainCrcOk, out hsbCrcOk);
                             if (!flag)
                             {
                                 // POST MAIN image Communications Error
@@ -1005,7 +1003,7 @@ namespace TortadorSat1Programmer
                                     textBoxStatus.Text = "Firmware Load Error.";
                                     WriteMsgToDebugOutput(msg);
                                 }
-                                else if (mainImageNeedsUpdate)
+                                else if (mainCrcOk)
                                 {
                                     msg = "Main (RS232) image CRC is OK";
                                     WriteMsgToDebugOutput(msg);
@@ -1038,15 +1036,15 @@ namespace TortadorSat1Programmer
                     {
                         // HSB follows the same rule as main. The checkbox is created hidden, so
                         // while it stays unchecked HSB is neither reported nor loaded.
-                        if (hsbImageNeedsUpdate && hsbVersion.Equals(latestFirmware)) hsbImageUpgradeNeeded = true;
-                        else hsbImageUpgradeNeeded = false;
+                        if (hsbCrcOk && hsbVersion.Equals(latestFirmware)) hsbImageOk = true;
+                        else hsbImageOk = false;
 
                         // only displays VERSION INFORMATION, does not take any actions! 
-                        msg = string.Format("HSB {0} " + (hsbImageUpgradeNeeded ? "Ok" : " Old or Corrupt"), hsbVersion);
+                        msg = string.Format("HSB {0} " + (hsbImageOk ? "Ok" : " Old or Corrupt"), hsbVersion);
                         WriteMsgToDebugOutput(msg);
 
 
-                        if (!hsbImageUpgradeNeeded)
+                        if (!hsbImageOk)
                         {
                             textBoxStatus.Text = "Firmware HSB image Update Needed";
                             Application.DoEvents();
@@ -1061,7 +1059,7 @@ namespace TortadorSat1Programmer
 
                     if(checkBoxUpdateHsb.Checked)
                     {
-                        if (brain_ok && !hsbImageUpgradeNeeded)
+                        if (brain_ok && !hsbImageOk)
                         {
                             imageLoadAttempted = true;
                             textBoxStatus.Text = "Firmware HSB image Load In Progress...";
@@ -1084,7 +1082,7 @@ namespace TortadorSat1Programmer
                                 fwLoadResult = LoadFirmwareFileToFlash(HSBImageFilename);
                                 msg = "Verifying CRC on Firmware HSB image...";
                                 WriteMsgToDebugOutput(msg);
-                                flag = verifyFwImageCrcs(out bootImageNeedsUpdate, out mainImageNeedsUpdate, out hsbImageNeedsUpdate);
+                                flag = verifyFwImageCrcs(out bootCrcOk, out mainCrcOk, out hsbCrcOk);
                                 if (!flag)
                                 {
                                     // POST HSB image Communications Error
@@ -1103,7 +1101,7 @@ namespace TortadorSat1Programmer
                                         textBoxStatus.Text = "Firmware Load Error.";
                                         WriteMsgToDebugOutput(msg);
                                     }
-                                    else if (hsbImageNeedsUpdate)
+                                    else if (hsbCrcOk)
                                     {
                                         msg = "HSB image CRC is OK";
                                         WriteMsgToDebugOutput(msg);
@@ -1280,11 +1278,11 @@ namespace TortadorSat1Programmer
                         if (imageLoadAttempted)
                         {
 
-                            bootImageUpgradeNeeded = false;
-                            mainImageUpgradeNeeded = false;
-                            hsbImageUpgradeNeeded = false;
+                            bootImageOk = false;
+                            mainImageOk = false;
+                            hsbImageOk = false;
 
-                            if (!verifyFwImageCrcs(out bootImageNeedsUpdate, out mainImageNeedsUpdate, out hsbImageNeedsUpdate))
+                            if (!verifyFwImageCrcs(out bootCrcOk, out mainCrcOk, out hsbCrcOk))
                             {
                                 msg = string.Format("Comm Error. Check Power/Data Connections.");
                                 WriteMsgToDebugOutput(msg);
@@ -1294,14 +1292,14 @@ namespace TortadorSat1Programmer
                             {
 
                                 // Same rules as before the load, using versions read after it.
-                                if (bootImageNeedsUpdate) bootImageUpgradeNeeded = true; else bootImageUpgradeNeeded = false;
-                                if (mainImageNeedsUpdate && v2.Equals(latestFirmware)) mainImageUpgradeNeeded = true; else mainImageUpgradeNeeded = false;
-                                if (hsbImageNeedsUpdate && v3.Equals(latestFirmware)) hsbImageUpgradeNeeded = true; else hsbImageUpgradeNeeded = false;
+                                if (bootCrcOk) bootImageOk = true; else bootImageOk = false;
+                                if (mainCrcOk && v2.Equals(latestFirmware)) mainImageOk = true; else mainImageOk = false;
+                                if (hsbCrcOk && v3.Equals(latestFirmware)) hsbImageOk = true; else hsbImageOk = false;
                             }
 
                             // HSB does not count here. Success needs the boot and main CRCs to
                             // pass, main to report "2.8", and the GPS byte to read 1.
-                            if (bootImageUpgradeNeeded && mainImageUpgradeNeeded && result == 1)
+                            if (bootImageOk && mainImageOk && result == 1)
                             {
                                 textBoxStatus.Text = "Firmware Load Completed Successfully.";
                             }
@@ -1493,8 +1491,7 @@ namespace TortadorSat1Programmer
 
         /// <summary>
         /// Runs the transmitter self-test and reports each image's CRC state; an out value is true
-        /// when that image's CRC passed. Returns false if any of the four commands failed. Callers
-        /// store these in variables named NeedsUpdate, where true likewise means the CRC passed.
+        /// when that image's CRC passed. Returns false if any of the four commands failed.
         /// </summary>
         public bool verifyFwImageCrcs(out bool bootCrcOk, out bool mainCrcOk, out bool hsbCrcOk)
         {
@@ -1629,16 +1626,16 @@ namespace TortadorSat1Programmer
             string mainVersion = "unrecognized";
             string hsbVersion = "unrecognized";
 
-            bool bootImageNeedsUpdate = false;
-            bool mainImageNeedsUpdate = false;
-            bool hsbImageNeedsUpdate = false;
+            bool bootImageOk = false;
+            bool mainImageOk = false;
+            bool hsbImageOk = false;
 
             bool aGpsReceiverPresent = false;
 
             bool sanityChecksOk = true;
             string msg = "";
             
-            int countryCode = 0;
+            int xmtrTypeCode = 0;
             int goes2Flag = 0;
             richTextBoxDebug.Text = "";
 
@@ -1653,8 +1650,7 @@ namespace TortadorSat1Programmer
             }
             else
             {
-                // countryCode holds the transmitter type code, the same byte the load path checks.
-                countryCode = readback[7]; // getXmtrTypeCode
+                xmtrTypeCode = readback[7]; // getXmtrTypeCode
             }
 
             if (commErrorCnt > 0)
@@ -1668,7 +1664,7 @@ namespace TortadorSat1Programmer
             {
                 goes2Flag = 0;
                 // check OM1-only brain version before firmware upgrade in case related boards are connected
-                if (countryCode == xmtrTypeCode_OM1_NoGps || countryCode == xmtrTypeCode_OM1_WithGps)
+                if (xmtrTypeCode == xmtrTypeCode_OM1_NoGps || xmtrTypeCode == xmtrTypeCode_OM1_WithGps)
                 {
                     if (!se12ctl.ReadConfigData1ByteValue(68, out goes2Flag))   // common Goes2Flag config address
                     {
@@ -1693,9 +1689,9 @@ namespace TortadorSat1Programmer
                     textBoxFwStatus.Text = "Comm Error. Check Power/Data Connections.";
                 }
                 // Confirm transmitter is correct family and brain for this programmer utility
-                else if (goes2Flag == 0 && (countryCode == xmtrTypeCode_OM1_NoGps || countryCode == xmtrTypeCode_OM1_WithGps))
+                else if (goes2Flag == 0 && (xmtrTypeCode == xmtrTypeCode_OM1_NoGps || xmtrTypeCode == xmtrTypeCode_OM1_WithGps))
                 {
-                    msg = string.Format("Transmitter Typecode 0x{0:X} and Goes2Flag 0x{1:X} Ok", countryCode, goes2Flag);
+                    msg = string.Format("Transmitter Typecode 0x{0:X} and Goes2Flag 0x{1:X} Ok", xmtrTypeCode, goes2Flag);
                     WriteMsgToDebugOutput(msg);
                     textBoxFwStatus.Text = "TortadorSat-1 Type Confirmed, Proceeding.....";
                 
@@ -1711,7 +1707,7 @@ namespace TortadorSat1Programmer
                     }
                     else
                     {
-                        msg = string.Format("TransmitterTypeCode =0x{0:X} is NOT TortadorSat-1. Programmer is for TortadorSat-1 only!", countryCode);
+                        msg = string.Format("TransmitterTypeCode =0x{0:X} is NOT TortadorSat-1. Programmer is for TortadorSat-1 only!", xmtrTypeCode);
                     }
                     WriteMsgToDebugOutput(msg);
                     textBoxFwStatus.Text = msg;
@@ -1765,9 +1761,9 @@ namespace TortadorSat1Programmer
                 else
                 {
                     // 2.6 change to check all 3 fwImage crc statuses using this call
-                    bootImageNeedsUpdate = false;
-                    mainImageNeedsUpdate = false;
-                    hsbImageNeedsUpdate = false;
+                    bootImageOk = false;
+                    mainImageOk = false;
+                    hsbImageOk = false;
 
                     bool bootCrcOk = false;
                     bool mainCrcOk = false;
@@ -1782,16 +1778,16 @@ namespace TortadorSat1Programmer
                     else
                     {
 
-                        // Here the NeedsUpdate flags mean the image is good: boot by CRC alone,
-                        // main and HSB by CRC plus version "2.8".
-                        if (mainCrcOk && mainVersion.Equals(latestFirmware)) mainImageNeedsUpdate = true;
-                        else mainImageNeedsUpdate = false;
+                        // An image is good by CRC alone for boot, by CRC plus version "2.8" for
+                        // main and HSB.
+                        if (mainCrcOk && mainVersion.Equals(latestFirmware)) mainImageOk = true;
+                        else mainImageOk = false;
 
-                        if (bootCrcOk) bootImageNeedsUpdate = true;
-                        else bootImageNeedsUpdate = false;
+                        if (bootCrcOk) bootImageOk = true;
+                        else bootImageOk = false;
 
-                        if (hsbCrcOk && hsbVersion.Equals(latestFirmware)) hsbImageNeedsUpdate = true;
-                        else hsbImageNeedsUpdate = false;
+                        if (hsbCrcOk && hsbVersion.Equals(latestFirmware)) hsbImageOk = true;
+                        else hsbImageOk = false;
 
 
                         msg = string.Format(" Boot " + bootVersion + ", Main " + mainVersion);
@@ -1802,13 +1798,13 @@ namespace TortadorSat1Programmer
                         WriteMsgToDebugOutput(msg);
                         textBoxCurrentFwVersion.Text = msg;
 
-                        if (!bootImageNeedsUpdate)
+                        if (!bootImageOk)
                         {
                             msg = string.Format(" Boot " + bootVersion);
                             WriteMsgToDebugOutput(msg);
                         }
 
-                        if (!mainImageNeedsUpdate)
+                        if (!mainImageOk)
                         {
                             msg = string.Format(" Main " + mainVersion);
                             WriteMsgToDebugOutput(msg);
@@ -1816,7 +1812,7 @@ namespace TortadorSat1Programmer
 
                         if (checkBoxUpdateHsb.Checked)
                         {
-                            if (!hsbImageNeedsUpdate)
+                            if (!hsbImageOk)
                             {
                                 msg = string.Format(" HSB " + hsbVersion);
                                 WriteMsgToDebugOutput(msg);
@@ -1831,7 +1827,7 @@ namespace TortadorSat1Programmer
                             // Messages are chosen in priority boot, main, HSB. The GPS warning
                             // appears only when every image is good, and it points to the load
                             // because the load path is where GPS is re-enabled.
-                            if (bootImageNeedsUpdate && mainImageNeedsUpdate && hsbImageNeedsUpdate)
+                            if (bootImageOk && mainImageOk && hsbImageOk)
                             {
                                 if (aGpsReceiverPresent)
                                 {
@@ -1842,12 +1838,12 @@ namespace TortadorSat1Programmer
                                     textBoxFwStatus.Text = "GPS is Not Enabled! Load Firmware again to Re-Enable GPS";
                                 }
                             }
-                            else if (!bootImageNeedsUpdate)
+                            else if (!bootImageOk)
                             {
                                 textBoxFwStatus.Text = "Corrupt firmware Boot image.  Load New firmware";
                             }
 
-                            else if (!mainImageNeedsUpdate)
+                            else if (!mainImageOk)
                             {
                                 textBoxFwStatus.Text = "Old or corrupt firmware Main image.  Load New firmware";
                             }
@@ -1858,7 +1854,7 @@ namespace TortadorSat1Programmer
                         }
                         else
                         {
-                            if (bootImageNeedsUpdate && mainImageNeedsUpdate)
+                            if (bootImageOk && mainImageOk)
                             {
                                 if (aGpsReceiverPresent)
                                 {
@@ -1869,7 +1865,7 @@ namespace TortadorSat1Programmer
                                     textBoxFwStatus.Text = "GPS is Not Enabled! Load Firmware again to Re-Enable GPS";
                                 }
                             }
-                            else if (!bootImageNeedsUpdate)
+                            else if (!bootImageOk)
                             {
                                 textBoxFwStatus.Text = "Corrupt firmware Boot image.  Load New firmware";
                             }
