@@ -1054,19 +1054,19 @@ using WellaVio;
             private const Int16 rspOffset = 4;
             public const int GlobalParamNBytes = 32;
             private bool _valid;
-            private byte[] xx = new byte[GlobalParamNBytes];
+            private byte[] _gpData = new byte[GlobalParamNBytes];
 
             public GlobalParam()
             {
                 // The backing array is always 32 bytes when built here.
-                for (int i=0; i<GlobalParamNBytes; i++) xx[i] = 0;
+                for (int i=0; i<GlobalParamNBytes; i++) _gpData[i] = 0;
                 valid = true;
             }
             
             public GlobalParam(byte[] gp)
             {
                 // gp must hold at least 32 bytes or indexing throws; bytes beyond 32 are ignored.
-                for (int i=0; i<GlobalParamNBytes; i++) xx[i] = gp[i];
+                for (int i=0; i<GlobalParamNBytes; i++) _gpData[i] = gp[i];
                 valid = true;
             }
             
@@ -1080,8 +1080,8 @@ using WellaVio;
             {
                 // Replaces the array without copying or checking its length, so the caller's array
                 // is shared afterwards.
-                set {xx = value;}
-                get {return (xx);}
+                set {_gpData = value;}
+                get {return (_gpData);}
             }
         }
     }

@@ -1014,27 +1014,27 @@ namespace WellaVio
             return status;
         }
 
-        public bool ReadAdcTemp(eTransmitterType inTransmitterType, out AdcResults xx)
+        public bool ReadAdcTemp(eTransmitterType inTransmitterType, out AdcResults adcResults)
         {
             bool status = false;
 
             if (inTransmitterType == eTransmitterType.OM3)
             {
                 status = CmdReadAdc(eAdcCmdType.OM3_TempSensor);
-                xx = new AdcResults(LastResponse, isLastCmdRspOk(), eAdcCmdType.OM3_TempSensor, eTransmitterType.OM3);
+                adcResults = new AdcResults(LastResponse, isLastCmdRspOk(), eAdcCmdType.OM3_TempSensor, eTransmitterType.OM3);
 
                 return status;
             }
             else
             {
                 status = CmdReadAdc(eAdcCmdType.TempSensor);
-                xx = new AdcResults(LastResponse, isLastCmdRspOk(), eAdcCmdType.TempSensor, eTransmitterType.OM1_OM2);
+                adcResults = new AdcResults(LastResponse, isLastCmdRspOk(), eAdcCmdType.TempSensor, eTransmitterType.OM1_OM2);
 
                 return status;
             }
         }
 
-        public bool ReadAdcTcxoDac(eTransmitterType inTransmitterType, out AdcResults xx)
+        public bool ReadAdcTcxoDac(eTransmitterType inTransmitterType, out AdcResults adcResults)
         {
             bool status = false;
 
@@ -1042,21 +1042,21 @@ namespace WellaVio
             {
                 // No command is sent for OM3. The result is marked invalid and built from whatever
                 // response is left over, and the method returns false.
-                xx = new AdcResults(LastResponse, false, eAdcCmdType.TcxoDac, eTransmitterType.OM3);
+                adcResults = new AdcResults(LastResponse, false, eAdcCmdType.TcxoDac, eTransmitterType.OM3);
 
                 return status;
             }
             else
             {
                 status = CmdReadAdc(eAdcCmdType.TcxoDac);
-                xx = new AdcResults(LastResponse, isLastCmdRspOk(), eAdcCmdType.TcxoDac, eTransmitterType.OM1_OM2);
+                adcResults = new AdcResults(LastResponse, isLastCmdRspOk(), eAdcCmdType.TcxoDac, eTransmitterType.OM1_OM2);
 
                 return status;
             }
         }
 
 
-        public bool ReadAdcForwardPwr(eTransmitterType inTransmitterType, out AdcResults xx)
+        public bool ReadAdcForwardPwr(eTransmitterType inTransmitterType, out AdcResults adcResults)
         {
             bool status = false;
             if (inTransmitterType == eTransmitterType.OM3)
@@ -1065,62 +1065,62 @@ namespace WellaVio
                 //  however couple if only one transmitter is connected. OM4 may use Mismatch Option A
                 status = CmdReadAdc(eAdcCmdType.RfFwdPwrDet);
                 
-                xx = new AdcResults(LastResponse, isLastCmdRspOk(), eAdcCmdType.RfFwdPwrDet, eTransmitterType.OM3);
+                adcResults = new AdcResults(LastResponse, isLastCmdRspOk(), eAdcCmdType.RfFwdPwrDet, eTransmitterType.OM3);
 
                 return status;
             }
             else
             {
                 status = CmdReadAdc(eAdcCmdType.RfFwdPwrDet);
-                xx = new AdcResults(LastResponse, isLastCmdRspOk(), eAdcCmdType.RfFwdPwrDet, eTransmitterType.OM1_OM2);
+                adcResults = new AdcResults(LastResponse, isLastCmdRspOk(), eAdcCmdType.RfFwdPwrDet, eTransmitterType.OM1_OM2);
 
                 return status;
             }
         }
 
 
-        public bool ReadAdcReflectedPwr(eTransmitterType inTransmitterType, out AdcResults xx)
+        public bool ReadAdcReflectedPwr(eTransmitterType inTransmitterType, out AdcResults adcResults)
         {
             bool status = false;
 
             if (inTransmitterType == eTransmitterType.OM3)
             {
                 status = CmdReadAdc(eAdcCmdType.RfReflPwrDet);
-                xx = new AdcResults(LastResponse, isLastCmdRspOk(), eAdcCmdType.RfReflPwrDet, eTransmitterType.OM3);
+                adcResults = new AdcResults(LastResponse, isLastCmdRspOk(), eAdcCmdType.RfReflPwrDet, eTransmitterType.OM3);
 
                 return status;
             }
             else
             {
                 status = CmdReadAdc(eAdcCmdType.RfReflPwrDet);
-                xx = new AdcResults(LastResponse, isLastCmdRspOk(), eAdcCmdType.RfReflPwrDet, eTransmitterType.OM1_OM2);
+                adcResults = new AdcResults(LastResponse, isLastCmdRspOk(), eAdcCmdType.RfReflPwrDet, eTransmitterType.OM1_OM2);
 
                 return status;
             }
         }
 
 
-        public bool ReadAdcBattery(eTransmitterType inTransmitterType, out AdcResults xx)
+        public bool ReadAdcBattery(eTransmitterType inTransmitterType, out AdcResults adcResults)
         {
             bool status = false;
 
             if (inTransmitterType == eTransmitterType.OM3)
             {
                 status = CmdReadAdc(eAdcCmdType.OM3_Battery);
-                xx = new AdcResults(LastResponse, isLastCmdRspOk(), eAdcCmdType.OM3_Battery, eTransmitterType.OM3);
+                adcResults = new AdcResults(LastResponse, isLastCmdRspOk(), eAdcCmdType.OM3_Battery, eTransmitterType.OM3);
 
                 return status;
             }
             else
             {
                 status = CmdReadAdc(eAdcCmdType.Battery);
-                xx = new AdcResults(LastResponse, isLastCmdRspOk(), eAdcCmdType.Battery, eTransmitterType.OM1_OM2);
+                adcResults = new AdcResults(LastResponse, isLastCmdRspOk(), eAdcCmdType.Battery, eTransmitterType.OM1_OM2);
 
                 return status;
             }
         }
 
-        public bool ReadAdcDC2DC(eTransmitterType inTransmitterType, out AdcResults xx)
+        public bool ReadAdcDC2DC(eTransmitterType inTransmitterType, out AdcResults adcResults)
         {
             bool status = false;
 
@@ -1128,27 +1128,27 @@ namespace WellaVio
             {
                 // On OM3 this reads the TcxoDac channel, and on other types the Battery channel.
                 status = CmdReadAdc(eAdcCmdType.TcxoDac);
-                xx = new AdcResults(LastResponse, isLastCmdRspOk(), eAdcCmdType.TcxoDac, eTransmitterType.OM3);
+                adcResults = new AdcResults(LastResponse, isLastCmdRspOk(), eAdcCmdType.TcxoDac, eTransmitterType.OM3);
 
                 return status;
             }
             else
             {
                 status = CmdReadAdc(eAdcCmdType.Battery);
-                xx = new AdcResults(LastResponse, isLastCmdRspOk(), eAdcCmdType.Battery, eTransmitterType.OM1_OM2);
+                adcResults = new AdcResults(LastResponse, isLastCmdRspOk(), eAdcCmdType.Battery, eTransmitterType.OM1_OM2);
 
                 return status;
             }
         }
 
-        public bool ReadAdcBatteryCurrent(eTransmitterType inTransmitterType, out AdcResults xx)
+        public bool ReadAdcBatteryCurrent(eTransmitterType inTransmitterType, out AdcResults adcResults)
         {
             bool status = false;
 
             if (inTransmitterType == eTransmitterType.OM3)
             {
                 status = CmdReadAdc(eAdcCmdType.Battery);
-                xx = new AdcResults(LastResponse, isLastCmdRspOk(), eAdcCmdType.Battery, eTransmitterType.OM3);
+                adcResults = new AdcResults(LastResponse, isLastCmdRspOk(), eAdcCmdType.Battery, eTransmitterType.OM3);
 
                 return status;
             }
@@ -1156,20 +1156,20 @@ namespace WellaVio
             {
                 // Not read on this transmitter type. The method returns false and the result is
                 // marked invalid.
-                xx = new AdcResults(LastResponse, false, eAdcCmdType.Battery, eTransmitterType.OM1_OM2);
+                adcResults = new AdcResults(LastResponse, false, eAdcCmdType.Battery, eTransmitterType.OM1_OM2);
 
                 return status;
             }
         }
 
-        public bool ReadAdcPACurrent(eTransmitterType inTransmitterType, out AdcResults xx)
+        public bool ReadAdcPACurrent(eTransmitterType inTransmitterType, out AdcResults adcResults)
         {
             bool status = false;
 
             if (inTransmitterType == eTransmitterType.OM3)
             {
                 status = CmdReadAdc(eAdcCmdType.OM3_PACurrent);
-                xx = new AdcResults(LastResponse, isLastCmdRspOk(), eAdcCmdType.OM3_PACurrent, eTransmitterType.OM3);
+                adcResults = new AdcResults(LastResponse, isLastCmdRspOk(), eAdcCmdType.OM3_PACurrent, eTransmitterType.OM3);
 
                 return status;
             }
@@ -1177,7 +1177,7 @@ namespace WellaVio
             {
                 // Not read on this transmitter type. The method returns false and the result is
                 // marked invalid, tagged as Battery.
-                xx = new AdcResults(LastResponse, false, eAdcCmdType.Battery, eTransmitterType.OM1_OM2);
+                adcResults = new AdcResults(LastResponse, false, eAdcCmdType.Battery, eTransmitterType.OM1_OM2);
 
                 return status;
             }

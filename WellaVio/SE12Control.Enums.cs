@@ -47,12 +47,12 @@ namespace WellaVio
         public partial class StatusData
         {
             /// <summary>
-            /// Each accessor reads the raw status record xx at a fixed eSDOffset. Every offset used
+            /// Each accessor reads the raw status record _sData at a fixed eSDOffset. Every offset used
             /// must lie inside the record that was fetched.
             /// </summary>
             public int txFlags
             {
-                get { return xx[(int)eSDOffset.TxFlags]; }
+                get { return _sData[(int)eSDOffset.TxFlags]; }
             }
             /// <summary>
             /// Raw year byte as it appears in the record, counted from 1992. txActualYear gives the
@@ -60,12 +60,12 @@ namespace WellaVio
             /// </summary>
             public int txYear
             {
-                get { return xx[(int)eSDOffset.TxTod6]; }
+                get { return _sData[(int)eSDOffset.TxTod6]; }
             }
             public int txActualYear
             {
                 // For example, a raw year byte of 30 gives 2022.
-                get { return xx[(int)eSDOffset.TxTod6] + 1992; }
+                get { return _sData[(int)eSDOffset.TxTod6] + 1992; }
             }
             public int txDay
             {
@@ -73,22 +73,22 @@ namespace WellaVio
                 {
                     // Big-endian pair: TxTod5 is the high byte and TxTod4 the low byte. For
                     // example, 0x01 and 0x2C give 300.
-                    int s = (int)xx[(int)eSDOffset.TxTod5];
-                    s = (s << 8) + (int)xx[(int)eSDOffset.TxTod4];
+                    int s = (int)_sData[(int)eSDOffset.TxTod5];
+                    s = (s << 8) + (int)_sData[(int)eSDOffset.TxTod4];
                     return s;
                 }
             }
             public int txHour
             {
-                get { return xx[(int)eSDOffset.TxTod3]; }
+                get { return _sData[(int)eSDOffset.TxTod3]; }
             }
             public int txMinute
             {
-                get { return xx[(int)eSDOffset.TxTod2]; }
+                get { return _sData[(int)eSDOffset.TxTod2]; }
             }
             public int txSecond
             {
-                get { return xx[(int)eSDOffset.TxTod1]; }
+                get { return _sData[(int)eSDOffset.TxTod1]; }
             }
             /// <summary>
             /// Big-endian, with TxChanMsb first. For example, 0x00 and 0x97 give channel 151.
@@ -97,14 +97,14 @@ namespace WellaVio
             {
                 get
                 {
-                    int s = (int)xx[(int)eSDOffset.TxChanMsb];
-                    s = (s << 8) + (int)xx[(int)eSDOffset.TxChanLsb];
+                    int s = (int)_sData[(int)eSDOffset.TxChanMsb];
+                    s = (s << 8) + (int)_sData[(int)eSDOffset.TxChanLsb];
                     return s;
                 }
             }
             public int txType
             {
-                get { return xx[(int)eSDOffset.TxType]; }
+                get { return _sData[(int)eSDOffset.TxType]; }
             }
             /// <summary>
             /// Big-endian 16-bit length. For example, 0x02 and 0x00 give 512.
@@ -113,22 +113,22 @@ namespace WellaVio
             {
                 get
                 {
-                    int s = (int)xx[(int)eSDOffset.TxDataLenMsb];
-                    s = (s << 8) + (int)xx[(int)eSDOffset.TxDataLenLsb];
+                    int s = (int)_sData[(int)eSDOffset.TxDataLenMsb];
+                    s = (s << 8) + (int)_sData[(int)eSDOffset.TxDataLenLsb];
                     return s;
                 }
             }
             public int txFlagword
             {
-                get { return xx[(int)eSDOffset.TxFlagword]; }
+                get { return _sData[(int)eSDOffset.TxFlagword]; }
             }
             public int txStatus
             {
-                get { return xx[(int)eSDOffset.TxStatus]; }
+                get { return _sData[(int)eSDOffset.TxStatus]; }
             }
             public int txState
             {
-                get { return xx[(int)eSDOffset.TxState]; }
+                get { return _sData[(int)eSDOffset.TxState]; }
             }
             public int dbCount1
             {
@@ -136,10 +136,10 @@ namespace WellaVio
                 // 0x80 or more gives a negative result.
                 get
                 {
-                    int s = (int)xx[(int)eSDOffset.Res1];
-                    s = (s << 8) + (int)xx[(int)eSDOffset.Res1 + 1];
-                    s = (s << 8) + (int)xx[(int)eSDOffset.Res1 + 2];
-                    s = (s << 8) + (int)xx[(int)eSDOffset.Res1 + 3];
+                    int s = (int)_sData[(int)eSDOffset.Res1];
+                    s = (s << 8) + (int)_sData[(int)eSDOffset.Res1 + 1];
+                    s = (s << 8) + (int)_sData[(int)eSDOffset.Res1 + 2];
+                    s = (s << 8) + (int)_sData[(int)eSDOffset.Res1 + 3];
                     return s;
                 }
             }
@@ -148,10 +148,10 @@ namespace WellaVio
                 // Same packing as dbCount1, using bytes Res1+4 to Res1+7.
                 get
                 {
-                    int s = (int)xx[(int)eSDOffset.Res1 + 4];
-                    s = (s << 8) + (int)xx[(int)eSDOffset.Res1 + 5];
-                    s = (s << 8) + (int)xx[(int)eSDOffset.Res1 + 6];
-                    s = (s << 8) + (int)xx[(int)eSDOffset.Res1 + 7];
+                    int s = (int)_sData[(int)eSDOffset.Res1 + 4];
+                    s = (s << 8) + (int)_sData[(int)eSDOffset.Res1 + 5];
+                    s = (s << 8) + (int)_sData[(int)eSDOffset.Res1 + 6];
+                    s = (s << 8) + (int)_sData[(int)eSDOffset.Res1 + 7];
                     return s;
                 }
             }
@@ -160,10 +160,10 @@ namespace WellaVio
                 // Same packing as dbCount1, using bytes Res1+8 to Res1+11.
                 get
                 {
-                    int s = (int)xx[(int)eSDOffset.Res1 + 8];
-                    s = (s << 8) + (int)xx[(int)eSDOffset.Res1 + 9];
-                    s = (s << 8) + (int)xx[(int)eSDOffset.Res1 + 10];
-                    s = (s << 8) + (int)xx[(int)eSDOffset.Res1 + 11];
+                    int s = (int)_sData[(int)eSDOffset.Res1 + 8];
+                    s = (s << 8) + (int)_sData[(int)eSDOffset.Res1 + 9];
+                    s = (s << 8) + (int)_sData[(int)eSDOffset.Res1 + 10];
+                    s = (s << 8) + (int)_sData[(int)eSDOffset.Res1 + 11];
                     return s;
                 }
             }
@@ -172,10 +172,10 @@ namespace WellaVio
                 // Same packing as dbCount1, using bytes Res1+12 to Res1+15.
                 get
                 {
-                    int s = (int)xx[(int)eSDOffset.Res1 + 12];
-                    s = (s << 8) + (int)xx[(int)eSDOffset.Res1 + 13];
-                    s = (s << 8) + (int)xx[(int)eSDOffset.Res1 + 14];
-                    s = (s << 8) + (int)xx[(int)eSDOffset.Res1 + 15];
+                    int s = (int)_sData[(int)eSDOffset.Res1 + 12];
+                    s = (s << 8) + (int)_sData[(int)eSDOffset.Res1 + 13];
+                    s = (s << 8) + (int)_sData[(int)eSDOffset.Res1 + 14];
+                    s = (s << 8) + (int)_sData[(int)eSDOffset.Res1 + 15];
                     return s;
                 }
             }
@@ -185,10 +185,10 @@ namespace WellaVio
                 // which is still below Res12.
                 get
                 {
-                    int s = (int)xx[(int)eSDOffset.Res1 + 16];
-                    s = (s << 8) + (int)xx[(int)eSDOffset.Res1 + 17];
-                    s = (s << 8) + (int)xx[(int)eSDOffset.Res1 + 18];
-                    s = (s << 8) + (int)xx[(int)eSDOffset.Res1 + 19];
+                    int s = (int)_sData[(int)eSDOffset.Res1 + 16];
+                    s = (s << 8) + (int)_sData[(int)eSDOffset.Res1 + 17];
+                    s = (s << 8) + (int)_sData[(int)eSDOffset.Res1 + 18];
+                    s = (s << 8) + (int)_sData[(int)eSDOffset.Res1 + 19];
                     return s;
                 }
             }

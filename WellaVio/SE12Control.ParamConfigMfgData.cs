@@ -29,18 +29,18 @@ namespace WellaVio {
       /// reading gives (1 &lt;&lt; 8) + 44 = 300, negated to -300.
       /// </summary>
       public int freqOff {
-        get { int rv = 0; rv = xx[(int)eGPOffset.FreqOffMsb] << 8; rv += xx[(int)eGPOffset.FreqOffLsb]; if (xx[(int)eGPOffset.FreqOffSign] == 1) rv = -rv; return rv; }
+        get { int rv = 0; rv = _gpData[(int)eGPOffset.FreqOffMsb] << 8; rv += _gpData[(int)eGPOffset.FreqOffLsb]; if (_gpData[(int)eGPOffset.FreqOffSign] == 1) rv = -rv; return rv; }
         // Magnitudes above 65535 lose their upper bits without error, so 70000 reads back as 4464.
         // A sign byte of anything other than 0 or 1 reads as positive.
-        set { int val = value; if (val < 0) { xx[(int)eGPOffset.FreqOffSign] = 1; val = -val; } else { xx[(int)eGPOffset.FreqOffSign] = 0; }; xx[(int)eGPOffset.FreqOffMsb] = (byte)(val >> 8); xx[(int)eGPOffset.FreqOffLsb] = (byte)(val & 0xFF); }
+        set { int val = value; if (val < 0) { _gpData[(int)eGPOffset.FreqOffSign] = 1; val = -val; } else { _gpData[(int)eGPOffset.FreqOffSign] = 0; }; _gpData[(int)eGPOffset.FreqOffMsb] = (byte)(val >> 8); _gpData[(int)eGPOffset.FreqOffLsb] = (byte)(val & 0xFF); }
       }
       public byte runtimeCodeSelect {
-        get { return (xx[(int)eGPOffset.RuntimeCodeSelect]); }
-        set { xx[(int)eGPOffset.RuntimeCodeSelect] = value; }
+        get { return (_gpData[(int)eGPOffset.RuntimeCodeSelect]); }
+        set { _gpData[(int)eGPOffset.RuntimeCodeSelect] = value; }
       }
       public byte rfPwrInsat {
-        get { return (xx[(int)eGPOffset.RfPwrInsat]); }
-        set { xx[(int)eGPOffset.RfPwrInsat] = value; }
+        get { return (_gpData[(int)eGPOffset.RfPwrInsat]); }
+        set { _gpData[(int)eGPOffset.RfPwrInsat] = value; }
       }
     } // End of public class GlobalParam
 
@@ -92,19 +92,19 @@ namespace WellaVio {
       private bool _valid;
       public bool valid { get { return (_valid); } set { _valid = value; } }
 
-      private byte[] xx = new byte[ConfigDataNBytes];
+      private byte[] _cData = new byte[ConfigDataNBytes];
       /// <summary>
       /// Returns and replaces the live array, not a copy. An array assigned here that is shorter
       /// than the highest offset used (0x4E) makes the properties throw.
       /// </summary>
-      public byte[] cData { get { return xx; } set { xx = value; } }
+      public byte[] cData { get { return _cData; } set { _cData = value; } }
 
       /// <summary>
       /// New arrays are already zero in .NET; the loop only makes the all-zero default explicit. A
       /// fresh block is marked valid.
       /// </summary>
       public ConfigData() {
-        for (int i = 0; i < ConfigDataNBytes; i++) xx[i] = 0;
+        for (int i = 0; i < ConfigDataNBytes; i++) _cData[i] = 0;
         valid = true;
       }
       /// <summary>
@@ -112,7 +112,7 @@ namespace WellaVio {
       /// IndexOutOfRangeException is thrown. Later changes to cd do not affect this instance.
       /// </summary>
       public ConfigData(byte[] cd) {
-        for (int i = 0; i < ConfigDataNBytes; i++) xx[i] = cd[i];
+        for (int i = 0; i < ConfigDataNBytes; i++) _cData[i] = cd[i];
         valid = true;
       }
 
@@ -122,89 +122,89 @@ namespace WellaVio {
       /// the value reads as negative, which still round-trips through the setter.
       /// </summary>
       public int bchId {
-        get { int rv = 0; rv = xx[(int)eCDOffset.BchIdMsb]; rv = (rv << 8) + xx[(int)eCDOffset.BchId2]; rv = (rv << 8) + xx[(int)eCDOffset.BchId1]; rv = (rv << 8) + xx[(int)eCDOffset.BchIdLsb]; return rv; }
-        set { int val = value; xx[(int)eCDOffset.BchIdMsb] = (byte)(val >> 24); xx[(int)eCDOffset.BchId2] = (byte)(val >> 16); xx[(int)eCDOffset.BchId1] = (byte)(val >> 8); xx[(int)eCDOffset.BchIdLsb] = (byte)(val & 0xFF); }
+        get { int rv = 0; rv = _cData[(int)eCDOffset.BchIdMsb]; rv = (rv << 8) + _cData[(int)eCDOffset.BchId2]; rv = (rv << 8) + _cData[(int)eCDOffset.BchId1]; rv = (rv << 8) + _cData[(int)eCDOffset.BchIdLsb]; return rv; }
+        set { int val = value; _cData[(int)eCDOffset.BchIdMsb] = (byte)(val >> 24); _cData[(int)eCDOffset.BchId2] = (byte)(val >> 16); _cData[(int)eCDOffset.BchId1] = (byte)(val >> 8); _cData[(int)eCDOffset.BchIdLsb] = (byte)(val & 0xFF); }
       }
       /// <summary>
       /// Same sign-magnitude layout as GlobalParam.freqOff, at offsets 0x08 to 0x0A of this block.
       /// </summary>
       public int freqOff {
-        get { int rv = 0; rv = (xx[(int)eCDOffset.FreqOffMsb] << 8) + xx[(int)eCDOffset.FreqOffLsb]; if (xx[(int)eCDOffset.FreqOffSign] == 1) rv = -rv; return rv; }
-        set { int val = value; if (val < 0) { xx[(int)eCDOffset.FreqOffSign] = 1; val = -val; } else { xx[(int)eCDOffset.FreqOffSign] = 0; }; xx[(int)eCDOffset.FreqOffMsb] = (byte)(val >> 8); xx[(int)eCDOffset.FreqOffLsb] = (byte)(val & 0xFF); }
+        get { int rv = 0; rv = (_cData[(int)eCDOffset.FreqOffMsb] << 8) + _cData[(int)eCDOffset.FreqOffLsb]; if (_cData[(int)eCDOffset.FreqOffSign] == 1) rv = -rv; return rv; }
+        set { int val = value; if (val < 0) { _cData[(int)eCDOffset.FreqOffSign] = 1; val = -val; } else { _cData[(int)eCDOffset.FreqOffSign] = 0; }; _cData[(int)eCDOffset.FreqOffMsb] = (byte)(val >> 8); _cData[(int)eCDOffset.FreqOffLsb] = (byte)(val & 0xFF); }
       }
       public byte runtimeCodeSelect {
-        get { return (xx[(int)eCDOffset.RuntimeCodeSelect]); }
-        set { xx[(int)eCDOffset.RuntimeCodeSelect] = value; }
+        get { return (_cData[(int)eCDOffset.RuntimeCodeSelect]); }
+        set { _cData[(int)eCDOffset.RuntimeCodeSelect] = value; }
       }
       public byte rfPwrInsat {
-        get { return (xx[(int)eCDOffset.RfPwrInsat]); }
-        set { xx[(int)eCDOffset.RfPwrInsat] = value; }
+        get { return (_cData[(int)eCDOffset.RfPwrInsat]); }
+        set { _cData[(int)eCDOffset.RfPwrInsat] = value; }
       }
       public byte rfPwrAdjust {
-        get { return (xx[(int)eCDOffset.RfPwrAdjust]); }
-        set { xx[(int)eCDOffset.RfPwrAdjust] = value; }
+        get { return (_cData[(int)eCDOffset.RfPwrAdjust]); }
+        set { _cData[(int)eCDOffset.RfPwrAdjust] = value; }
       }
       public byte gpsDisable {
-        get { return (xx[(int)eCDOffset.GpsDisable]); }
-        set { xx[(int)eCDOffset.GpsDisable] = value; }
+        get { return (_cData[(int)eCDOffset.GpsDisable]); }
+        set { _cData[(int)eCDOffset.GpsDisable] = value; }
       }
       public byte ctsInvert {
-        get { return (xx[(int)eCDOffset.CtsInvert]); }
-        set { xx[(int)eCDOffset.CtsInvert] = value; }
+        get { return (_cData[(int)eCDOffset.CtsInvert]); }
+        set { _cData[(int)eCDOffset.CtsInvert] = value; }
       }
       /// <summary>
       /// Unsigned 16-bit big-endian value, 0 to 65535. Example: 0x01 0x2C reads as 300 minutes. The
       /// setter keeps only the low 16 bits.
       /// </summary>
       public int gpsAcqIntervalMinutes {
-        get { int rv = 0; rv = xx[(int)eCDOffset.GpsAcqIntervalMinutesMsb]; rv = (rv << 8) + xx[(int)eCDOffset.GpsAcqIntervalMinutesLsb]; return rv; }
-        set { int val = value; xx[(int)eCDOffset.GpsAcqIntervalMinutesMsb] = (byte)(val >> 8); xx[(int)eCDOffset.GpsAcqIntervalMinutesLsb] = (byte)(val & 0xFF); }
+        get { int rv = 0; rv = _cData[(int)eCDOffset.GpsAcqIntervalMinutesMsb]; rv = (rv << 8) + _cData[(int)eCDOffset.GpsAcqIntervalMinutesLsb]; return rv; }
+        set { int val = value; _cData[(int)eCDOffset.GpsAcqIntervalMinutesMsb] = (byte)(val >> 8); _cData[(int)eCDOffset.GpsAcqIntervalMinutesLsb] = (byte)(val & 0xFF); }
       }
       public byte goeshdr2ModeEnable {
-        get { return (xx[(int)eCDOffset.GoesHdr2ModeEnable]); }
-        set { xx[(int)eCDOffset.GoesHdr2ModeEnable] = value; }
+        get { return (_cData[(int)eCDOffset.GoesHdr2ModeEnable]); }
+        set { _cData[(int)eCDOffset.GoesHdr2ModeEnable] = value; }
       }
       public byte goeshdr2Goes11PwrSelect {
-        get { return (xx[(int)eCDOffset.GoesHdr2Goes11PwrSelect]); }
-        set { xx[(int)eCDOffset.GoesHdr2Goes11PwrSelect] = value; }
+        get { return (_cData[(int)eCDOffset.GoesHdr2Goes11PwrSelect]); }
+        set { _cData[(int)eCDOffset.GoesHdr2Goes11PwrSelect] = value; }
       }
       public byte rs485Disable {
-        get { return (xx[(int)eCDOffset.Rs485Disable]); }
-        set { xx[(int)eCDOffset.Rs485Disable] = value; }
+        get { return (_cData[(int)eCDOffset.Rs485Disable]); }
+        set { _cData[(int)eCDOffset.Rs485Disable] = value; }
       }
       /// <summary>
       /// Unsigned 16-bit big-endian millisecond delay. It truncates the same way as
       /// gpsAcqIntervalMinutes.
       /// </summary>
       public int rs485DelayMsec {
-        get { int rv = 0; rv = xx[(int)eCDOffset.Rs485DelayMsecMsb]; rv = (rv << 8) + xx[(int)eCDOffset.Rs485DelayMsecLsb]; return rv; }
-        set { int val = value; xx[(int)eCDOffset.Rs485DelayMsecMsb] = (byte)(val >> 8); xx[(int)eCDOffset.Rs485DelayMsecLsb] = (byte)(val & 0xFF); }
+        get { int rv = 0; rv = _cData[(int)eCDOffset.Rs485DelayMsecMsb]; rv = (rv << 8) + _cData[(int)eCDOffset.Rs485DelayMsecLsb]; return rv; }
+        set { int val = value; _cData[(int)eCDOffset.Rs485DelayMsecMsb] = (byte)(val >> 8); _cData[(int)eCDOffset.Rs485DelayMsecLsb] = (byte)(val & 0xFF); }
       }
       public byte rs485BaudConfig {
-        get { return (xx[(int)eCDOffset.Rs485BaudConfig]); }
-        set { xx[(int)eCDOffset.Rs485BaudConfig] = value; }
+        get { return (_cData[(int)eCDOffset.Rs485BaudConfig]); }
+        set { _cData[(int)eCDOffset.Rs485BaudConfig] = value; }
       }
       public byte rs232BaudConfig {
-        get { return (xx[(int)eCDOffset.Rs232BaudConfig]); }
-        set { xx[(int)eCDOffset.Rs232BaudConfig] = value; }
+        get { return (_cData[(int)eCDOffset.Rs232BaudConfig]); }
+        set { _cData[(int)eCDOffset.Rs232BaudConfig] = value; }
       }
       public byte meteosatPwrSelect {
-        get { return (xx[(int)eCDOffset.MeteosatPwrSelect]); }
-        set { xx[(int)eCDOffset.MeteosatPwrSelect] = value; }
+        get { return (_cData[(int)eCDOffset.MeteosatPwrSelect]); }
+        set { _cData[(int)eCDOffset.MeteosatPwrSelect] = value; }
       }
       /// <summary>
       /// Read-only here. Code that needs to change this byte must write through cData.
       /// </summary>
       public byte hwConfig {
-        get { return (xx[(int)eCDOffset.HwConfig]); }
+        get { return (_cData[(int)eCDOffset.HwConfig]); }
       }
       public byte antGainEnable {
-        get { return (xx[(int)eCDOffset.AntGainEnable]); }
-        set { xx[(int)eCDOffset.AntGainEnable] = value; }
+        get { return (_cData[(int)eCDOffset.AntGainEnable]); }
+        set { _cData[(int)eCDOffset.AntGainEnable] = value; }
       }
       public byte antGain {
-        get { return (xx[(int)eCDOffset.AntGain]); }
-        set { xx[(int)eCDOffset.AntGain] = value; }
+        get { return (_cData[(int)eCDOffset.AntGain]); }
+        set { _cData[(int)eCDOffset.AntGain] = value; }
       }
     } // End of class ConfigData
 

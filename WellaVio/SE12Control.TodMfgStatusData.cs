@@ -16,7 +16,7 @@ namespace WellaVio
             private const int rspOffset = 4;
             public const int XmtrTodNBytes = 8;
             private bool _valid = false;
-            private byte[] xx = new byte[XmtrTodNBytes];
+            private byte[] _todData = new byte[XmtrTodNBytes];
 
             //------------------------------------------------------------------
             /// <summary>
@@ -76,7 +76,7 @@ namespace WellaVio
                 // Start with an empty TOD.
                 for (int i = 0; i < XmtrTod.XmtrTodNBytes; i++)
                 {
-                    xx[i] = 0;
+                    _todData[i] = 0;
                 }
 
                 if (loadPcTime)
@@ -130,7 +130,7 @@ namespace WellaVio
                     // The caller's array must hold at least XmtrTodNBytes bytes, or this loop
                     // throws IndexOutOfRangeException. Only the first 8 bytes are copied, laid out
                     // as in eXTOffset.
-                    xx[i] = xmtrTodBytes[i];
+                    _todData[i] = xmtrTodBytes[i];
                 }
 
                 this.valid = true;
@@ -155,8 +155,8 @@ namespace WellaVio
                 // This returns the live buffer, not a copy. Writes through it change this TOD, and
                 // a replacement array assigned here becomes the one every field accessor indexes,
                 // so it needs at least 8 bytes.
-                get { return xx; }
-                set { xx = value; }
+                get { return _todData; }
+                set { _todData = value; }
             }
 
             //------------------------------------------------------------------
@@ -165,8 +165,8 @@ namespace WellaVio
             /// </summary>
             public int xmtrTodYear
             {
-                get { return xx[(int)eXTOffset.Year]; }
-                set { xx[(int)eXTOffset.Year] = (byte)value; }
+                get { return _todData[(int)eXTOffset.Year]; }
+                set { _todData[(int)eXTOffset.Year] = (byte)value; }
             }
             //------------------------------------------------------------------
             /// <summary>
@@ -178,16 +178,16 @@ namespace WellaVio
                 {
                     // The day of year spans two bytes, most significant byte first. For example,
                     // 0x01 0x2C reads as 300.
-                    int jd = xx[(int)eXTOffset.JulianDayMsb];
-                    jd = (jd << 8) + xx[(int)eXTOffset.JulianDayLsb];
+                    int jd = _todData[(int)eXTOffset.JulianDayMsb];
+                    jd = (jd << 8) + _todData[(int)eXTOffset.JulianDayLsb];
                     return jd;
                 }
                 set
                 {
                     int jd = value;
                     // The high byte holds only bits 8 to 15, so days up to 366 fit without loss.
-                    xx[(int)eXTOffset.JulianDayMsb] = (byte)(jd >> 8);
-                    xx[(int)eXTOffset.JulianDayLsb] = (byte)(jd & 0xff);
+                    _todData[(int)eXTOffset.JulianDayMsb] = (byte)(jd >> 8);
+                    _todData[(int)eXTOffset.JulianDayLsb] = (byte)(jd & 0xff);
                 }
 
             }
@@ -197,8 +197,8 @@ namespace WellaVio
             /// </summary>
             public int hour
             {
-                get { return xx[(int)eXTOffset.Hour]; }
-                set { xx[(int)eXTOffset.Hour] = (byte)value; }
+                get { return _todData[(int)eXTOffset.Hour]; }
+                set { _todData[(int)eXTOffset.Hour] = (byte)value; }
             }
             //------------------------------------------------------------------
             /// <summary>
@@ -206,8 +206,8 @@ namespace WellaVio
             /// </summary>
             public int minute
             {
-                get { return xx[(int)eXTOffset.Minute]; }
-                set { xx[(int)eXTOffset.Minute] = (byte)value; }
+                get { return _todData[(int)eXTOffset.Minute]; }
+                set { _todData[(int)eXTOffset.Minute] = (byte)value; }
             }
             //------------------------------------------------------------------
             /// <summary>
@@ -215,8 +215,8 @@ namespace WellaVio
             /// </summary>
             public int second
             {
-                get { return xx[(int)eXTOffset.Second]; }
-                set { xx[(int)eXTOffset.Second] = (byte)value; }
+                get { return _todData[(int)eXTOffset.Second]; }
+                set { _todData[(int)eXTOffset.Second] = (byte)value; }
             }
             //------------------------------------------------------------------
             /// <summary>
@@ -224,8 +224,8 @@ namespace WellaVio
             /// </summary>
             public int sec10th
             {
-                get { return xx[(int)eXTOffset.Sec10th]; }
-                set { xx[(int)eXTOffset.Sec10th] = (byte)value; }
+                get { return _todData[(int)eXTOffset.Sec10th]; }
+                set { _todData[(int)eXTOffset.Sec10th] = (byte)value; }
             }
 
             //------------------------------------------------------------------
@@ -1254,7 +1254,7 @@ namespace WellaVio
             private const int rspOffset = 4;
             public const int StatusDataNBytes = 115;
             private bool _valid = false;
-            private byte[] xx = new byte[StatusDataNBytes];
+            private byte[] _sData = new byte[StatusDataNBytes];
 
             /// <summary>
             /// The number of bytes used to capture gpsLatDegMin information.
@@ -1285,7 +1285,7 @@ namespace WellaVio
                 {
                     // A fresh instance reads as all zero. Temperatures and errors read 0, and
                     // every GPS text field reads as spaces.
-                    xx[i] = 0;
+                    _sData[i] = 0;
                 }
                 // As with XmtrTod, valid is true for the all-zero instance as well.
                 this.valid = true;
@@ -1297,7 +1297,7 @@ namespace WellaVio
                 // throws IndexOutOfRangeException. Only the first 115 bytes are copied.
                 for (int i = 0; i < StatusDataNBytes; i++)
                 {
-                    xx[i] = sd[i];
+                    _sData[i] = sd[i];
                 }
 
                 this.valid = true;
@@ -1315,8 +1315,8 @@ namespace WellaVio
                 // This returns the live buffer, not a copy. Every accessor indexes it directly, so
                 // a replacement array needs to reach at least byte 72 (the VSWR fraction), and
                 // longer still for any accessors not shown here.
-                get { return xx; }
-                set { xx = value; }
+                get { return _sData; }
+                set { _sData = value; }
             }
             //------------------------------------------------------------------
             public int curBatVolt
@@ -1324,8 +1324,8 @@ namespace WellaVio
                 get { 
                     // Battery voltages are unsigned 16-bit big-endian words with a range of
                     // 0..65535. For example, 0x30 0x39 reads as 12345.
-                    int r = xx[0];
-                    r = (r << 8) + xx[1];
+                    int r = _sData[0];
+                    r = (r << 8) + _sData[1];
                     return r;
                 }
             }
@@ -1333,7 +1333,7 @@ namespace WellaVio
             public int curTempDegC
             {
                 get { 
-                    int r = xx[2];
+                    int r = _sData[2];
                     // sign extend
                     if((r & 0x80) == 0x80)
                     {
@@ -1350,8 +1350,8 @@ namespace WellaVio
             public int preTxBatVolt
             {
                 get { 
-                    int r = xx[3];
-                    r = (r << 8) + xx[4];
+                    int r = _sData[3];
+                    r = (r << 8) + _sData[4];
                     return r;
                 }
             }
@@ -1359,7 +1359,7 @@ namespace WellaVio
             public int preTxTempDegC
             {
                 get { 
-                    int r = xx[5];
+                    int r = _sData[5];
                     // sign extend
                     if((r & 0x80) == 0x80)
                     {
@@ -1375,8 +1375,8 @@ namespace WellaVio
             public int txBatVolt
             {
                 get { 
-                    int r = xx[6];
-                    r = (r << 8) + xx[7];
+                    int r = _sData[6];
+                    r = (r << 8) + _sData[7];
                     return r;
                 }
             }
@@ -1384,59 +1384,59 @@ namespace WellaVio
             {
                 // The fix year is one byte. It is returned as it stands, without the 1992 offset
                 // that XmtrTod applies.
-                get { return xx[37]; }
+                get { return _sData[37]; }
             }
             public int lastGpsFixDay
             {
                 get { 
                     // The GPS fix day is a 16-bit big-endian word, like julianDay in XmtrTod.
-                    int r = xx[38];
-                    r = (r << 8) + xx[39];
+                    int r = _sData[38];
+                    r = (r << 8) + _sData[39];
                     return r;
                 }
             }
             public int lastGpsFixHour
             {
-                get { return xx[40]; }
+                get { return _sData[40]; }
             }
             public int lastGpsFixMinute
             {
-                get { return xx[41]; }
+                get { return _sData[41]; }
             }
             public int lastGpsFixSecond
             {
-                get { return xx[42]; }
+                get { return _sData[42]; }
             }
             public int gpsNumMissedFixes
             {
                 // The missed-fix count is a single unsigned byte, so it caps at 255 and does not
                 // go negative.
-                get { return xx[43]; }
+                get { return _sData[43]; }
             }
             public int gpsMissedFixYear
             {
-                get { return xx[44]; }
+                get { return _sData[44]; }
             }
             public int gpsMissedFixDay
             {
                 get { 
                     // The missed-fix day uses the same 16-bit big-endian layout as lastGpsFixDay.
-                    int r = xx[45];
-                    r = (r << 8) + xx[46];
+                    int r = _sData[45];
+                    r = (r << 8) + _sData[46];
                     return r;
                 }
             }
             public int gpsMissedFixHour
             {
-                get { return xx[47]; }
+                get { return _sData[47]; }
             }
             public int gpsMissedFixMinute
             {
-                get { return xx[48]; }
+                get { return _sData[48]; }
             }
             public int gpsMissedFixSecond
             {
-                get { return xx[49]; }
+                get { return _sData[49]; }
             }
             public string gpsLatDegMin
             {
@@ -1452,7 +1452,7 @@ namespace WellaVio
                             // Latitude text occupies bytes 8..17. Zero bytes become spaces, so an
                             // unfilled field reads as blanks instead of NUL characters, and the
                             // string length is always 10.
-                            t[i] = (xx[8 + i] == 0 ? (byte)0x20 : xx[8 + i]);
+                            t[i] = (_sData[8 + i] == 0 ? (byte)0x20 : _sData[8 + i]);
                         }
                         // The ASCII encoding turns each byte above 0x7F into '?', so the character
                         // count always equals the byte count.
@@ -1478,7 +1478,7 @@ namespace WellaVio
                         {
                             // The N/S indicator is the single byte at 18. A zero byte reads as a
                             // space.
-                            t[i] = (xx[18 + i] == 0 ? (byte)0x20 : xx[18 + i]);
+                            t[i] = (_sData[18 + i] == 0 ? (byte)0x20 : _sData[18 + i]);
                         }
                         System.Text.Encoding enc = System.Text.Encoding.ASCII;
                         char[] car = new char[enc.GetCharCount(t, 0, t.Length)];
@@ -1502,7 +1502,7 @@ namespace WellaVio
                         {
                             // Longitude text occupies bytes 19..29, one character longer than
                             // latitude. Zero bytes become spaces, so the length is always 11.
-                            t[i] = (xx[19 + i] == 0 ? (byte)0x20 : xx[19 + i]);
+                            t[i] = (_sData[19 + i] == 0 ? (byte)0x20 : _sData[19 + i]);
                         }
                         System.Text.Encoding enc = System.Text.Encoding.ASCII;
                         char[] car = new char[enc.GetCharCount(t, 0, t.Length)];
@@ -1526,7 +1526,7 @@ namespace WellaVio
                         {
                             // The E/W indicator is the single byte at 30. A zero byte reads as a
                             // space.
-                            t[i] = (xx[30 + i] == 0 ? (byte)0x20 : xx[30 + i]);
+                            t[i] = (_sData[30 + i] == 0 ? (byte)0x20 : _sData[30 + i]);
                         }
                         System.Text.Encoding enc = System.Text.Encoding.ASCII;
                         char[] car = new char[enc.GetCharCount(t, 0, t.Length)];
@@ -1550,7 +1550,7 @@ namespace WellaVio
                         {
                             // Altitude text occupies bytes 31..36, directly before the last-fix
                             // year at byte 37.
-                            t[i] = (xx[31 + i] == 0 ? (byte)0x20 : xx[31 + i]);
+                            t[i] = (_sData[31 + i] == 0 ? (byte)0x20 : _sData[31 + i]);
                         }
                         System.Text.Encoding enc = System.Text.Encoding.ASCII;
                         char[] car = new char[enc.GetCharCount(t, 0, t.Length)];
@@ -1567,36 +1567,36 @@ namespace WellaVio
             {
                 get { 
                     // GPS health is read as an unsigned 16-bit big-endian word.
-                    int r = xx[50];
-                    r = (r << 8) + xx[51];
+                    int r = _sData[50];
+                    r = (r << 8) + _sData[51];
                     return r;
                 }
             }
             public int failsafed
             {
-                get { return xx[52]; }
+                get { return _sData[52]; }
             }
             public int txDurationMsec
             {
                 get { 
                     // The duration is a 32-bit big-endian millisecond count. If byte 53 is 0x80 or
                     // above, the result becomes negative.
-                    int r = xx[53];
-                    r = (r << 8) + xx[54];
-                    r = (r << 8) + xx[55];
-                    r = (r << 8) + xx[56];
+                    int r = _sData[53];
+                    r = (r << 8) + _sData[54];
+                    r = (r << 8) + _sData[55];
+                    r = (r << 8) + _sData[56];
                     return r;
                 }
             }
             public int cur10MhzValid
             {
-                get { return xx[57]; }
+                get { return _sData[57]; }
             }
             public double cur10MhzErrorHz
             {
                 get { 
-                    int r = xx[58];
-                    r = (r << 8) + xx[59];
+                    int r = _sData[58];
+                    r = (r << 8) + _sData[59];
                     // Casting to short makes the 16-bit word signed before scaling. The value is
                     // in 1/256 Hz units, so 0xFF80 is -128, which is -0.5 Hz, and 0x0180 is 384,
                     // which is 1.5 Hz.
@@ -1608,7 +1608,7 @@ namespace WellaVio
             public int cur10MhzTempDegC
             {
                 get { 
-                    int r = xx[60];
+                    int r = _sData[60];
                     // sign extend
                     if((r & 0x80) == 0x80)
                     {
@@ -1620,13 +1620,13 @@ namespace WellaVio
             }
             public int prev10MhzValid
             {
-                get { return xx[61]; }
+                get { return _sData[61]; }
             }
             public double prev10MhzErrorHz
             {
                 get { 
-                    int r = xx[62];
-                    r = (r << 8) + xx[63];
+                    int r = _sData[62];
+                    r = (r << 8) + _sData[63];
                     // This uses the same signed 8.8 fixed-point layout as cur10MhzErrorHz, applied
                     // to bytes 62 and 63.
                     short temp = (short)r;
@@ -1637,7 +1637,7 @@ namespace WellaVio
             public int prev10MhzTempDegC
             {
                 get { 
-                    int prev10MhzTempByte = xx[64];
+                    int prev10MhzTempByte = _sData[64];
                     // sign extend
                     if((prev10MhzTempByte & 0x80) == 0x80)
                     {
@@ -1653,7 +1653,7 @@ namespace WellaVio
                     double r = 0;
                     // The byte counts quarter-watts, so the range is 0..63.75 W. For example, 0x0A
                     // is 2.5 W.
-                    r = xx[69];
+                    r = _sData[69];
                     r /= 4;
                     return r;
                 }
@@ -1663,7 +1663,7 @@ namespace WellaVio
                 get {
                     double r = 0;
                     // This uses the same quarter-watt units as forward power, so 0x04 is 1.0 W.
-                    r = xx[70];
+                    r = _sData[70];
                     r /= 4;
                     return r;
                 }
@@ -1675,8 +1675,8 @@ namespace WellaVio
                     double r = 0;
                     // Byte 71 is the integer part and byte 72 is the fraction in 1/256 steps. For
                     // example, 0x01 0x80 is 1.5 and 0x02 0x40 is 2.25.
-                    int i = xx[71];
-                    int f = xx[72];
+                    int i = _sData[71];
+                    int f = _sData[72];
                     r = f / 256.0;
                     r += i;
                     return r;
