@@ -93,7 +93,7 @@ namespace WellaVio
         {
             for (int i = 0; i < RXBUF_SZ; i++ )
             {
-                buf[i] = (byte)0;
+                buf[i] = 0;
             }
 
         }
@@ -258,7 +258,7 @@ namespace WellaVio
             get {
                 int val = (sbyte)((Get4ByteField((int)eDrgsDemodOffset.QualModPE45_135) >> 16) & 0xff);  
                 
-                double retval = (double)val;
+                double retval = val;
                 return retval / 10.0;
 
             }

@@ -527,19 +527,19 @@ using WellaVio;
             // (0 for positive, 1 for negative), not as two's complement. Example: +3 gives 0x0300.
             if (offsetDegC >= 0)
             {
-                value = (int)offsetDegC;
-                value = (int)(value << 8);
-                value = (int)(value + 0);
+                value = offsetDegC;
+                value = value << 8;
+                value = value + 0;
             }
             else
             {
                 // Negates the value: ~x + 1 equals -x. Example: -5 gives ~(-5) = 4, then 4 + 1 =
                 // 5, so value = 0x0501. Magnitudes above 255 do not fit the high byte.
-                offsetDegC = (int)~offsetDegC;
-                offsetDegC = (int)(offsetDegC & 0xFF);
-                offsetDegC = (int)offsetDegC + 1;
-                value = (int)(offsetDegC << 8);
-                value = (int)(value + 1);
+                offsetDegC = ~offsetDegC;
+                offsetDegC = offsetDegC & 0xFF;
+                offsetDegC = offsetDegC + 1;
+                value = offsetDegC << 8;
+                value = value + 1;
             }
 
             return(WriteMfgData2ByteValue(100, value));
@@ -551,7 +551,7 @@ using WellaVio;
             retVal = ReadMfgData2ByteValue(100, out value);
             // Reverses the SetTempSensorOffset_OM3 encoding. Example: 0x0501 gives magnitude 5 and
             // sign 1, so -5.
-            offsetDegC = (value >> 8) & 0xFF;;
+            offsetDegC = (value >> 8) & 0xFF;
             int sign = value & 0xFF;
             if (sign == 1) {offsetDegC = -offsetDegC;}
             return (retVal);

@@ -247,8 +247,8 @@ namespace WellaVio
             LastCommand[0] = 1; // Asynchronous
             LastCommand[1] = 0;
             LastCommand[2] = (byte)eSE12CmdTypecode.GetMfgData;
-            LastCommand[3] = (byte)0; // reserved
-            LastCommand[4] = (byte)0; // reserved
+            LastCommand[3] = 0; // reserved
+            LastCommand[4] = 0; // reserved
             LastCommand[5] = (byte)(offset >> 8);
             LastCommand[6] = (byte)(offset & 0xff);
             LastCommand[7] = (byte)numBytes;
@@ -272,8 +272,8 @@ namespace WellaVio
             LastCommand[0] = 1; // Asynchronous
             LastCommand[1] = 0;
             LastCommand[2] = (byte)eSE12CmdTypecode.SetMfgData;
-            LastCommand[3] = (byte)0; // reserved
-            LastCommand[4] = (byte)0; // reserved
+            LastCommand[3] = 0; // reserved
+            LastCommand[4] = 0; // reserved
             LastCommand[5] = (byte)(offset >> 8);
             LastCommand[6] = (byte)(offset & 0xff);
             LastCommand[7] = (byte)numBytes;
@@ -299,8 +299,8 @@ namespace WellaVio
             LastCommand[0] = 1; // Asynchronous
             LastCommand[1] = 0;
             LastCommand[2] = (byte)eSE12CmdTypecode.GetStatus;
-            LastCommand[3] = (byte)0; // reserved
-            LastCommand[4] = (byte)0; // reserved
+            LastCommand[3] = 0; // reserved
+            LastCommand[4] = 0; // reserved
             LastCommand[5] = (byte)(offset >> 8);
             LastCommand[6] = (byte)(offset & 0xff);
             LastCommand[7] = (byte)numBytes;
@@ -480,8 +480,8 @@ namespace WellaVio
             LastCommand[0] = 1; // Asynchronous
             LastCommand[1] = 0;
             LastCommand[2] = (byte)eSE12CmdTypecode.Reset;
-            LastCommand[3] = (byte)0; // no option
-            LastCommand[4] = (byte)0; // no option 2
+            LastCommand[3] = 0; // no option
+            LastCommand[4] = 0; // no option 2
             LastCommand[5] = (byte)4; 
             LastCommandLength = 6;
 
@@ -958,7 +958,7 @@ namespace WellaVio
             LastCommand[1] = 0;
             LastCommand[2] = (byte)eSE12CmdTypecode.ReadAdc;
             LastCommand[3] = (byte)adcCmdType;
-            LastCommand[4] = (byte)0; // no param
+            LastCommand[4] = 0; // no param
             LastCommand[5] = (byte)4; // ETX
             LastCommandLength = 6;
 

@@ -107,7 +107,7 @@ namespace WellaVio
                 }
                 System.Text.Encoding encoder = System.Text.Encoding.ASCII;
                 char[] encodedChars = new char[encoder.GetCharCount(respBytes, 0, rspNumBytes)];
-                int rspCharCnt = encoder.GetChars(respBytes, 0, rspNumBytes, encodedChars, 0);
+                encoder.GetChars(respBytes, 0, rspNumBytes, encodedChars, 0);
                 // On failure strResp stays empty, so callers should check the return value rather
                 // than the string.
                 strResp = new string(encodedChars);
@@ -237,11 +237,7 @@ namespace WellaVio
                 return (isLastCmdRspOk());
             // Returns verifyOk only when every poll exchange succeeded; a communication failure
             // during verification returns false.
-            var tempres = VerifyGpsReceiverConfig(out  bool tempbool);
-            if(tempres)
-                return tempbool;
-            else
-                return tempres;
+            return VerifyGpsReceiverConfig(out bool verifyOk) && verifyOk;
         }
         
         /// <summary>

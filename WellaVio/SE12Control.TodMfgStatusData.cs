@@ -1601,7 +1601,7 @@ namespace WellaVio
                     // in 1/256 Hz units, so 0xFF80 is -128, which is -0.5 Hz, and 0x0180 is 384,
                     // which is 1.5 Hz.
                     short temp = (short)r;
-                    double d = (double)temp;
+                    double d = temp;
                     return d/256;
                 }
             }
@@ -1630,7 +1630,7 @@ namespace WellaVio
                     // This uses the same signed 8.8 fixed-point layout as cur10MhzErrorHz, applied
                     // to bytes 62 and 63.
                     short temp = (short)r;
-                    double d = (double)temp;
+                    double d = temp;
                     return d/256;
                 }
             }
