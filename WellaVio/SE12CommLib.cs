@@ -1,9 +1,3 @@
-using System;
-using System.Net.Sockets;
-using System.Runtime.Serialization.Formatters;
-using System.IO.Ports;
-using System.Security.Cryptography;
-
 namespace WellaVio
 {
     /// <summary>

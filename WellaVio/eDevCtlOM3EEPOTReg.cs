@@ -1,8 +1,3 @@
-using System.Net.Sockets;
-using System.Runtime.Serialization.Formatters;
-using System.IO.Ports;
-using System.Security.Cryptography;
-
 namespace WellaVio
 {
     /// <summary>
