@@ -575,7 +575,7 @@ namespace TortadorSat1Programmer
 
                     // The crc passed here is over the same 4096 bytes starting at offset that this
                     // call receives with the whole buffer.
-                    bool swLoadOk = se12ctl.CmdSwLoad(0, addr, crc, flash_data, offset);
+                    bool swLoadOk = se12ctl.CmdSwLoad((int)eSwLoadControl.SWLOAD_CTL_PROGRAM, addr, crc, flash_data, offset);
                     if (!swLoadOk)
                     {
                         error_count++;
@@ -694,7 +694,7 @@ namespace TortadorSat1Programmer
                 // check OM1-only brain version before firmware upgrade in case related boards are connected
                 if (xmtrTypeCode == xmtrTypeCode_OM1_NoGps || xmtrTypeCode == xmtrTypeCode_OM1_WithGps)
                 {
-                    if (!se12ctl.ReadConfigData1ByteValue(68, out goes2Flag))   // common Goes2Flag config address
+                    if (!se12ctl.ReadConfigData1ByteValue((int)SE12Control.ConfigData.eCDOffset.GoesHdr2ModeEnable, out goes2Flag))   // common Goes2Flag config address
                     {
                         commErrorCnt++;
 
@@ -843,7 +843,7 @@ namespace TortadorSat1Programmer
 
                         // Manufacturing byte 12 is set to 0 before each image load and back to 1
                         // at the end. A failed write is counted but does not stop the load.
-                        flag = se12ctl.WriteMfgData1ByteValue(12, 0);   // GPS receiver enable mfg address
+                        flag = se12ctl.WriteMfgData1ByteValue((int)SE12Control.MfgData.eCDOffset.GpsInstalled, 0);   // GPS receiver enable mfg address
                         if (!flag)
                         {
                             commErrorCnt++;
@@ -967,7 +967,7 @@ namespace TortadorSat1Programmer
 
                         if (brain_ok)
                         {
-                            flag = se12ctl.WriteMfgData1ByteValue(12, 0);   // GPS receiver enable mfg address
+                            flag = se12ctl.WriteMfgData1ByteValue((int)SE12Control.MfgData.eCDOffset.GpsInstalled, 0);   // GPS receiver enable mfg address
                             if (!flag)
                             {
                                 commErrorCnt++;
@@ -1067,7 +1067,7 @@ namespace TortadorSat1Programmer
 
                             if (brain_ok)
                             {
-                                flag = se12ctl.WriteMfgData1ByteValue(12, 0);   // GPS receiver enable mfg address
+                                flag = se12ctl.WriteMfgData1ByteValue((int)SE12Control.MfgData.eCDOffset.GpsInstalled, 0);   // GPS receiver enable mfg address
                                 if (!flag)
                                 {
                                     commErrorCnt++;
@@ -1126,7 +1126,7 @@ namespace TortadorSat1Programmer
             if (imageLoadAttempted)
             {
                 // Re-enabling happens once after any load attempt, including one that failed.
-                flag = se12ctl.WriteMfgData1ByteValue(12, 1);   // GPS receiver enable mfg address
+                flag = se12ctl.WriteMfgData1ByteValue((int)SE12Control.MfgData.eCDOffset.GpsInstalled, 1);   // GPS receiver enable mfg address
                 if (!flag)
                 {
                     commErrorCnt++;
@@ -1145,7 +1145,7 @@ namespace TortadorSat1Programmer
                         // loaded, so a run on an up-to-date unit still re-enables a disabled GPS.
                         // result keeps the value read here or after the single retry, and it feeds
                         // the final verdict.
-                        flag = se12ctl.ReadMfgData1ByteValue(12, out result);
+                        flag = se12ctl.ReadMfgData1ByteValue((int)SE12Control.MfgData.eCDOffset.GpsInstalled, out result);
                         if (!flag)
                         {
                             commErrorCnt++;
@@ -1176,7 +1176,7 @@ namespace TortadorSat1Programmer
 
                                 // There is a single retry: write 1, reset, wait 100 ms, read
                                 // again, then reset once more whatever the read showed.
-                                flag = se12ctl.WriteMfgData1ByteValue(12, 1);
+                                flag = se12ctl.WriteMfgData1ByteValue((int)SE12Control.MfgData.eCDOffset.GpsInstalled, 1);
                                 if (!flag)
                                 {
                                     commErrorCnt++;
@@ -1200,7 +1200,7 @@ namespace TortadorSat1Programmer
 
 
                                 System.Threading.Thread.Sleep(100);
-                                flag = se12ctl.ReadMfgData1ByteValue(12, out result);
+                                flag = se12ctl.ReadMfgData1ByteValue((int)SE12Control.MfgData.eCDOffset.GpsInstalled, out result);
                                 if (!flag)
                                 {
                                     commErrorCnt++;
@@ -1666,7 +1666,7 @@ namespace TortadorSat1Programmer
                 // check OM1-only brain version before firmware upgrade in case related boards are connected
                 if (xmtrTypeCode == xmtrTypeCode_OM1_NoGps || xmtrTypeCode == xmtrTypeCode_OM1_WithGps)
                 {
-                    if (!se12ctl.ReadConfigData1ByteValue(68, out goes2Flag))   // common Goes2Flag config address
+                    if (!se12ctl.ReadConfigData1ByteValue((int)SE12Control.ConfigData.eCDOffset.GoesHdr2ModeEnable, out goes2Flag))   // common Goes2Flag config address
                     {
                         commErrorCnt++;
 

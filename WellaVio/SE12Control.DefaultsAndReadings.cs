@@ -501,20 +501,20 @@ using WellaVio;
             int IntEn;
             if (enable ==  true) {IntEn = 1;} else {IntEn = 0;}
             // Byte 38 holds the INSAT long failsafe flag as 1 or 0.
-            return (WriteMfgData1ByteValue(38, IntEn));  
+            return (WriteMfgData1ByteValue((int)MfgData.eCDOffset.InsatTestmodeFailsafeEnable, IntEn));  
         }
         public bool InstallGps (bool enable)
         {
             int IntEn;
             if (enable == true) { IntEn = 1; } else { IntEn = 0; }
             // Byte 12 holds the GPS installed flag; ReadGpsInstalled reads the same byte.
-            return (WriteMfgData1ByteValue(12, IntEn));
+            return (WriteMfgData1ByteValue((int)MfgData.eCDOffset.GpsInstalled, IntEn));
         }
         public bool ReadGpsInstalled (out bool installed)
         {
             int IntEn;
             bool retVal;
-            retVal = ReadMfgData1ByteValue(12, out IntEn);
+            retVal = ReadMfgData1ByteValue((int)MfgData.eCDOffset.GpsInstalled, out IntEn);
             // Only a stored value of exactly 1 counts as installed; any other value reads as
             // false.
             if (IntEn == 1) {installed = true;} else {installed = false;}
@@ -542,13 +542,13 @@ using WellaVio;
                 value = value + 1;
             }
 
-            return(WriteMfgData2ByteValue(100, value));
+            return(WriteMfgData2ByteValue((int)MfgData.eCDOffset.TempSensorOffsetDegC, value));
         }
         public bool GetTempSensorOffset_OM3 (out int offsetDegC)
         {
             int value;
             bool retVal;
-            retVal = ReadMfgData2ByteValue(100, out value);
+            retVal = ReadMfgData2ByteValue((int)MfgData.eCDOffset.TempSensorOffsetDegC, out value);
             // Reverses the SetTempSensorOffset_OM3 encoding. Example: 0x0501 gives magnitude 5 and
             // sign 1, so -5.
             offsetDegC = (value >> 8) & 0xFF;
@@ -561,7 +561,7 @@ using WellaVio;
         {
             int IntEn;
             if (enable ==  true) {IntEn = 1;} else {IntEn = 0;}
-            return (WriteMfgData1ByteValue(102, IntEn));
+            return (WriteMfgData1ByteValue((int)MfgData.eCDOffset.AutoCalibrateEnable, IntEn));
         }
         
         public bool ReadTod(ref XmtrTod XTodData)

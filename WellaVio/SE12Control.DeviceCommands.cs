@@ -359,7 +359,7 @@ namespace WellaVio
 
             crc = calc_crc(ref dataBytes, bufindex, 4096);
 
-            status = CmdSwLoad( 0, flash_addr, crc, dataBytes, bufindex);
+            status = CmdSwLoad((int)eSwLoadControl.SWLOAD_CTL_PROGRAM, flash_addr, crc, dataBytes, bufindex);
             return (status);
         }
 

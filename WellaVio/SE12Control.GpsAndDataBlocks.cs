@@ -513,25 +513,25 @@ namespace WellaVio
         {
             // Offset 18 is also used by the GOES HDR2 power adjust methods below, so both names
             // read and write the same byte.
-            return WriteConfigData1ByteValue(18, rfPwrLevel);
+            return WriteConfigData1ByteValue((int)ConfigData.eCDOffset.RfPwrInsat, rfPwrLevel);
         }
         
         public bool GetInsatRfPwrLevel(out int rfPwrLevel)
         {
             rfPwrLevel = 0;
-            bool retVal = ReadConfigData1ByteValue(18, out rfPwrLevel);
+            bool retVal = ReadConfigData1ByteValue((int)ConfigData.eCDOffset.RfPwrInsat, out rfPwrLevel);
             return retVal;
         }
         
         public bool SetGOESHDR2RfPwrLevelAdjust(int val)
         {
-            return WriteConfigData1ByteValue(18, val);
+            return WriteConfigData1ByteValue((int)ConfigData.eCDOffset.RfPwrAdjust, val);
         }
         
         public bool GetGOESHDR2RfPwrLevel(out int val)
         {
             val = 0;
-            bool retVal = ReadConfigData1ByteValue(18, out val);
+            bool retVal = ReadConfigData1ByteValue((int)ConfigData.eCDOffset.RfPwrAdjust, out val);
             return retVal;
         }
         
@@ -547,13 +547,13 @@ namespace WellaVio
                 val = 0;
             }
             // Writes 1 to config byte 64 when the argument is true, and 0 otherwise.
-            return WriteConfigData1ByteValue(64, val);
+            return WriteConfigData1ByteValue((int)ConfigData.eCDOffset.GpsDisable, val);
         }
         
         public bool ReadGpsDisabled(out bool disabled)
         {
             int val = 0;
-            bool retVal = ReadConfigData1ByteValue(64, out val);
+            bool retVal = ReadConfigData1ByteValue((int)ConfigData.eCDOffset.GpsDisable, out val);
             // Only the value 1 counts as disabled; any other byte reads as not disabled.
             if(val == 1)
             {
@@ -568,84 +568,84 @@ namespace WellaVio
         
         public bool SetGoesHdr2ModeEnable(int val)
         {
-            return WriteConfigData1ByteValue(68, val);
+            return WriteConfigData1ByteValue((int)ConfigData.eCDOffset.GoesHdr2ModeEnable, val);
         }
         
         public bool GetGoesHdr2ModeEnable(out int val)
         {
             val = 0;
-            bool retVal = ReadConfigData1ByteValue(68, out val);
+            bool retVal = ReadConfigData1ByteValue((int)ConfigData.eCDOffset.GoesHdr2ModeEnable, out val);
             return retVal;
         }
         
         public bool SetGoesHdr2Goes11PwrSelect(int val)
         {
-            return WriteConfigData1ByteValue(69, val);
+            return WriteConfigData1ByteValue((int)ConfigData.eCDOffset.GoesHdr2Goes11PwrSelect, val);
         }
         
         public bool GetGoesHdr2Goes11PwrSelect(out int val)
         {
             val = 0;
-            bool retVal = ReadConfigData1ByteValue(69, out val);
+            bool retVal = ReadConfigData1ByteValue((int)ConfigData.eCDOffset.GoesHdr2Goes11PwrSelect, out val);
             return retVal;
         }
         
         public bool EnableHSB()
         {
             // Config byte 17 holds the HSB flag: 1 to enable, 0 to disable.
-            return WriteConfigData1ByteValue(17, 1);
+            return WriteConfigData1ByteValue((int)ConfigData.eCDOffset.RuntimeCodeSelect, (int)eConfigDataRuntimeCodeSelect.HSB_CODE_IMAGE);
         }
         
         public bool DisableHSB()
         {
-            return WriteConfigData1ByteValue(17, 0);
+            return WriteConfigData1ByteValue((int)ConfigData.eCDOffset.RuntimeCodeSelect, (int)eConfigDataRuntimeCodeSelect.RS232_CODE_IMAGE);
         }
         
         public bool SetMeteosatRfPwrSelect(int val)
         {
-            return WriteConfigData1ByteValue(75, val);
+            return WriteConfigData1ByteValue((int)ConfigData.eCDOffset.MeteosatPwrSelect, val);
         }
         
         public bool GetMeteosatRfPwrSelect(out int val)
         {
             val = 0;
-            bool retVal = ReadConfigData1ByteValue(75, out val);
+            bool retVal = ReadConfigData1ByteValue((int)ConfigData.eCDOffset.MeteosatPwrSelect, out val);
             return retVal;
         }
         
         public bool SetRs485Disable(int val)
         {
-            return WriteConfigData1ByteValue(70, val);
+            return WriteConfigData1ByteValue((int)ConfigData.eCDOffset.Rs485Disable, val);
         }
         
         public bool GetRs485Disable(out int val)
         {
             val = 0;
-            bool retVal = ReadConfigData1ByteValue(70, out val);
+            bool retVal = ReadConfigData1ByteValue((int)ConfigData.eCDOffset.Rs485Disable, out val);
             return retVal;
         }
         
         public bool SetRs485BaudConfig(int val)
         {
-            return WriteConfigData1ByteValue(73, val);
+            return WriteConfigData1ByteValue((int)ConfigData.eCDOffset.Rs485BaudConfig, val);
         }
         
         public bool GetRs485BaudConfig(out int val)
         {
             val = 0;
-            bool retVal = ReadConfigData1ByteValue(73, out val);
+            bool retVal = ReadConfigData1ByteValue((int)ConfigData.eCDOffset.Rs485BaudConfig, out val);
             return retVal;
         }
         
         public bool SetRs232BaudConfig(int val)
         {
-            return WriteConfigData1ByteValue(74, val);
+            return WriteConfigData1ByteValue((int)ConfigData.eCDOffset.Rs232BaudConfig, val);
         }
         
         public bool GetRs232BaudConfig(out int val)
         {
             val = 0;
-            bool retVal = ReadConfigData1ByteValue(74, out val);
+            bool retVal = ReadConfigData1ByteValue((int)ConfigData.eCDOffset.Rs232BaudConfig, out val);
             return retVal;
         }
         
@@ -653,13 +653,13 @@ namespace WellaVio
         {
             // The RS-485 delay takes two bytes, offsets 71 and 72. The RS-485 baud setting starts
             // at 73.
-            return WriteConfigData2ByteValue(71, val);
+            return WriteConfigData2ByteValue((int)ConfigData.eCDOffset.Rs485DelayMsecMsb, val);
         }
         
         public bool GetRs485DelayMsec(out int val)
         {
             val = 0;
-            bool retVal = ReadConfigData2ByteValue(71, out val);
+            bool retVal = ReadConfigData2ByteValue((int)ConfigData.eCDOffset.Rs485DelayMsecMsb, out val);
             return retVal;
         }
         #endregion
