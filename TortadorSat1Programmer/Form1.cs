@@ -468,7 +468,7 @@ namespace TortadorSat1Programmer
                     {
                         // An empty line makes rdstr[0] throw; like any exception in this block, it
                         // ends the load with a false return.
-                        if (rdstr[0] == ':') // node Intel Hex style record
+                        if (rdstr[HREC_START] == ':') // node Intel Hex style record
                         {
                             if (hexrec_ok(rdstr))
                             {
@@ -479,7 +479,7 @@ namespace TortadorSat1Programmer
 
                                 // Record Types such as Start Segment Address or Start Linear Address  are not used in firmware files
 
-                                if (rdstr[7] == '0' || rdstr[8] == '0')
+                                if (rdstr[HREC_TYPE] == '0' || rdstr[HREC_TYPE + 1] == '0')
                                 {
                                     // Only records with a '0' in either type digit get here.
                                     // Extended linear address, extended segment address and EOF
@@ -492,14 +492,14 @@ namespace TortadorSat1Programmer
                                         // The 16-bit value becomes the upper half of the address.
                                         // ":020000040040BA" gives 0x0040 << 16 = 0x00400000, the
                                         // start of the boot image range.
-                                        extended_addr = hexbyte(rdstr, 9) * 256 + hexbyte(rdstr, 11);
+                                        extended_addr = hexbyte(rdstr, HREC_EXT_LADDR) * 256 + hexbyte(rdstr, HREC_EXT_LADDR + 2);
                                         extended_addr = extended_addr << 16;
                                     }
                                     else if (rdstr.Substring(0, 9) == ext_saddr_rec_str.Substring(0, 9))
                                     {
                                         // The value is a paragraph number, so it is multiplied by
                                         // 16; 0x1000 gives 0x10000.
-                                        extended_addr = hexbyte(rdstr, 9) * 256 + hexbyte(rdstr, 11);
+                                        extended_addr = hexbyte(rdstr, HREC_EXT_SADDR) * 256 + hexbyte(rdstr, HREC_EXT_SADDR + 2);
                                         extended_addr = extended_addr << 4;
                                     }
                                     else if (rdstr.Substring(0, eof_rec_str.Length) != eof_rec_str.Substring(0, eof_rec_str.Length))
@@ -675,7 +675,7 @@ namespace TortadorSat1Programmer
             }
             else
             {
-                xmtrTypeCode = readback[7]; // getXmtrTypeCode
+                xmtrTypeCode = readback[(int)eSelfTestResultDataOffset.TransmitterType]; // getXmtrTypeCode
             }
 
             if (commErrorCnt > 0)
@@ -1337,11 +1337,11 @@ namespace TortadorSat1Programmer
             int data;
             int addr;
 
-            n = hexbyte(str, 1);
+            n = hexbyte(str, HREC_LEN);
             // The record address is big-endian in the text: high byte at offset 3, low byte at
             // offset 5.
-            addr = hexbyte(str, 3) * 256 + hexbyte(str, 5);
-            t = hexbyte(str, 7);
+            addr = hexbyte(str, HREC_ADDR) * 256 + hexbyte(str, HREC_ADDR + 2);
+            t = hexbyte(str, HREC_TYPE);
             addr += ext_addr;
 
             // During the scan pass, every record that reaches here counts toward the address
@@ -1377,7 +1377,7 @@ namespace TortadorSat1Programmer
                         {
                             int nIdx = addr - flash_addr_lowest ;
 
-                            data = hexbyte(str, 9 + 2 * i);
+                            data = hexbyte(str, HREC_DATA + 2 * i);
                             flash_data[nIdx] = (byte)(data);
                         }
                         addr++;
@@ -1390,22 +1390,22 @@ namespace TortadorSat1Programmer
         {
             int addr, i, cs, len, v;
             bool flag = false;
-            if (str[0] == ':')
+            if (str[HREC_START] == ':')
             {
                 // 11 characters is the shortest record: the colon plus five hex byte pairs with no
                 // data. hexbyte yields 0 for any pair past the end of the string, so those
                 // positions add nothing to the sum.
-                if (str.Length >= 11)
+                if (str.Length >= HREC_MIN_STR_LEN)
                 {
                     cs = 0;
-                    len = hexbyte(str, 1);
+                    len = hexbyte(str, HREC_LEN);
                     // The checksum covers len + 5 bytes: the length byte, two address bytes, the
                     // type byte, len data bytes and the checksum byte itself. Their sum modulo 256
                     // must be 0. For ":00000001FF", 0x00 + 0x00 + 0x00 + 0x01 + 0xFF = 0x100,
                     // which leaves 0, so the record passes.
                     for (i = 0; i < (len + 5); i++)
                     {
-                        v = hexbyte(str, 1 + 2 * i);
+                        v = hexbyte(str, HREC_LEN + 2 * i);
                         cs = (cs + v) & 0xff;  // keep the sum equal to one byte
                     }
                     if (cs == 0) flag = true;
@@ -1566,7 +1566,7 @@ namespace TortadorSat1Programmer
             if (se12ctl.isLastCmdRspOk())
             {
 
-                resp1 = se12ctl.LastResponse[4];
+                resp1 = se12ctl.LastResponse[(int)eRspOffsetDisplaySelfTest.STFlags0];
                 if ((resp1 & 0x10) == 0)
                 {
                     // crc bit is inverted in firmware!  1 = failed crc, 0 = ok
@@ -1579,7 +1579,7 @@ namespace TortadorSat1Programmer
                     // 2.6 change to put Boot crc in mask bit 3 of byte[4]
                     bootCrcOk = true;
                 }
-                resp2 = se12ctl.LastResponse[5];
+                resp2 = se12ctl.LastResponse[(int)eRspOffsetDisplaySelfTest.STFlags1];
                 if ((resp2 & 0x01) == 0)
                 {
                     // crc bit is inverted in firmware!  1 = failed crc, 0 = ok
@@ -1650,7 +1650,7 @@ namespace TortadorSat1Programmer
             }
             else
             {
-                xmtrTypeCode = readback[7]; // getXmtrTypeCode
+                xmtrTypeCode = readback[(int)eSelfTestResultDataOffset.TransmitterType]; // getXmtrTypeCode
             }
 
             if (commErrorCnt > 0)
