@@ -129,7 +129,7 @@ namespace WellaVio
         // Rx a MPSK for DRGS Rx Demod Continuous Data Packet
         public ePktIOStatus RxDemodPktWithTimeout( out byte[] RspPkt, out int rspLen, int TimeoutSeconds)
         {
-            DrgsDemodData ddd = new DrgsDemodData();
+            DrgsDemodData demodData = new DrgsDemodData();
             RspPkt = RxBuf;
             rspLen = 0;
 
@@ -165,13 +165,13 @@ namespace WellaVio
                 // Response Rx Buffer processing
                 int rxByteCount = 0; // rxByteCount as it accumulates
                 byte rxByte = 0; //  In of Rx Serial Port
-                int bootdelay_sec = ResponseTimeoutMillisec / 1000;
+                int minTimeoutSec = ResponseTimeoutMillisec / 1000;
                 // make sure at least 1 second
-                if (bootdelay_sec == 0)
-                    bootdelay_sec = 1;
+                if (minTimeoutSec == 0)
+                    minTimeoutSec = 1;
                 // User can specify a larger value but not lessthan
-                if (TimeoutSeconds < bootdelay_sec)
-                    TimeoutSeconds = bootdelay_sec;
+                if (TimeoutSeconds < minTimeoutSec)
+                    TimeoutSeconds = minTimeoutSec;
                 DateTime FutureTime = System.DateTime.Now.AddSeconds(TimeoutSeconds);
 
                 int rxBytesInSerialBuf;
@@ -246,8 +246,8 @@ namespace WellaVio
                                 {
                                     // RxBuf is checked for its type only after the CRC passes.
                                     // Only RT_EXT_DEMOD_DATA ends the wait.
-                                    ddd.DrgsPktBuf = RxBuf;
-                                    int pktType = ddd.PktType;
+                                    demodData.DrgsPktBuf = RxBuf;
+                                    int pktType = demodData.PktType;
                                     if (pktType == (int)eDrgsPktTypeCodes.RT_EXT_DEMOD_DATA)
                                     {
                                         rxDrgsPktState = (int)eDrgsPktRxState.PktDone;

@@ -567,13 +567,13 @@ namespace WellaVio
                 bool EndOfPktDetected = false;
                 bool Escape = false; // used as flag
                 // need to use it as timeout in seconds
-                int bootdelay_sec = ResponseTimeoutMillisec / 1000;
+                int minTimeoutSec = ResponseTimeoutMillisec / 1000;
                 // make sure at least 1 second
-                if (bootdelay_sec == 0)
-                    bootdelay_sec = 1;
+                if (minTimeoutSec == 0)
+                    minTimeoutSec = 1;
                 // User can specify a larger value but not lessthan
-                if (TimeoutSeconds < bootdelay_sec)
-                    TimeoutSeconds = bootdelay_sec;
+                if (TimeoutSeconds < minTimeoutSec)
+                    TimeoutSeconds = minTimeoutSec;
                 DateTime FutureTime = System.DateTime.Now.AddSeconds(TimeoutSeconds);
                 Thread.Sleep(50);  // give some time for the byte to arrive
                 int rxBytesInSerialBuf;
