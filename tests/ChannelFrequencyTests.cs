@@ -5,7 +5,7 @@ namespace TortadorSat1.Tests
 {
     public class ChannelFrequencyTests
     {
-        // Job L12: channel numbers to carrier frequencies, as a caller asks SE12Control for them.
+        // Channel numbers to carrier frequencies, as a caller asks SE12Control for them.
         [Fact]
         public void ChannelNumbersGiveTheirFrequencies()
         {

@@ -18,7 +18,7 @@ namespace TortadorSat1.Tests
             return new DrgsDemodData(pkt);
         }
 
-        // Job L13: one extended demod packet, its channel and sequence number escaped on the wire.
+        // One extended demod packet, its channel and sequence number escaped on the wire.
         [Fact]
         public void ReceivesAndDecodesDemodPacket()
         {

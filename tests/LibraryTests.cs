@@ -4,7 +4,7 @@ using Xunit;
 
 namespace TortadorSat1.Tests
 {
-    // Jobs L1 to L11: SE12Control as a caller uses it, against the transmitter stand-in.
+    // SE12Control as a caller uses it, against the transmitter stand-in.
     public sealed class LibraryTests : IDisposable
     {
         readonly StandIn unit = new StandIn();

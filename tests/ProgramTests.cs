@@ -32,7 +32,7 @@ namespace TortadorSat1.Tests
             return form;
         }
 
-        // Job P1: the window opens, lists the serial ports and offers 9600 baud.
+        // The window opens, lists the serial ports and offers 9600 baud.
         [Fact]
         public void WindowListsPortsAndBaud()
         {
@@ -46,7 +46,7 @@ namespace TortadorSat1.Tests
             }
         }
 
-        // Job P2: a port that goes after the window has listed the ports leaves the picked port
+        // A port that goes after the window has listed the ports leaves the picked port
         // as listed.
         [Fact]
         public void PickedPortStaysWhenAnEarlierPortGoes()
@@ -78,7 +78,7 @@ namespace TortadorSat1.Tests
             }
         }
 
-        // Job P3: Check Firmware on a unit with the shipped boot and main images.
+        // Check Firmware on a unit with the shipped boot and main images.
         [Fact]
         public void CheckFirmwareFindsNewestImages()
         {
@@ -92,7 +92,7 @@ namespace TortadorSat1.Tests
             CheckFirmware("--type 0x20 " + GoodUnit, "", "TransmitterTypeCode =0x20 is NOT TortadorSat-1. Programmer is for TortadorSat-1 only!");
         }
 
-        // Job P4: Load Firmware on a unit with an older main image loads the main image alone.
+        // Load Firmware on a unit with an older main image loads the main image alone.
         [Fact]
         public void LoadFirmwareReplacesOldMain()
         {

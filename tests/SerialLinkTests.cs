@@ -5,7 +5,7 @@ namespace TortadorSat1.Tests
 {
     public class SerialLinkTests
     {
-        // Job P2: the controller talks on the port it is pointed at, as Form1 points it.
+        // The controller talks on the port it is pointed at, as Form1 points it.
         [Fact]
         public void PickedPortCarriesCommands()
         {
